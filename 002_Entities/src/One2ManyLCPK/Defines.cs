@@ -1,0 +1,5 @@
+using ZenbeVel.Common;
+
+namespace One2ManyLCPK
+{
+}
