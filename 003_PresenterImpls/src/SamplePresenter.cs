@@ -9,7 +9,7 @@ using PresenterInterfaces;
 
 namespace PresenterImpls
 {
-	public class SamplePresenter : Presenter<ISampleView, ICategoryService>
+	public class SamplePresenter : Presenter<ISampleView, ICategoryService>, ISamplePresenter
 	{
 		public void GetCategories()
 		{         

@@ -178,7 +178,7 @@ namespace SimpleGuestbook.Entities
 			
 			if(!reader.IsDBNull(2)) 
 			{
-				_AdminFeedbackTime = (Nullable<DateTime>)reader.GetValue(2);
+				_AdminFeedbackTime = reader.GetDateTime(2);
 			}
 			
 			if(!reader.IsDBNull(3)) 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
@@ -56,6 +57,7 @@ namespace ZenbeVel.Data
             List<string> names = new List<string>();
             if (!entity.isAttached)
             {
+                List<string> marks = new List<string>();
                 PropertyConfiguration generatedKey = null;
                 for (int i = 0; i < columns.Count; i++)
                 {
@@ -66,13 +68,15 @@ namespace ZenbeVel.Data
                         continue;
                     }
                     names.Add("[" + columns[i].MappingName + "]");
+                    marks.Add("@p" + i);
                     parameters.Add("@p" + i, values[i]);
                 }
-                string sql = "INSERT INTO [" + ec.MappingName + "] (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", parameters.Keys) + "); SELECT last_insert_rowid()";
-                object id = Execute(sql, parameters, true);
+                object id = Execute("INSERT INTO [" + ec.MappingName + "] (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", marks)
+                    + "); SELECT last_insert_rowid()", parameters, true);
+                // Set through the property; the change it records is cleared by Attach below.
                 if (generatedKey != null)
                 {
-                    System.Reflection.PropertyInfo property = entity.GetType().GetProperty(generatedKey.Name);
+                    PropertyInfo property = entity.GetType().GetProperty(generatedKey.Name);
                     property.SetValue(entity, Convert.ChangeType(id, property.PropertyType));
                 }
             }
@@ -88,14 +92,8 @@ namespace ZenbeVel.Data
                 }
                 if (names.Count > 0)
                 {
-                    string where = null;
-                    for (int i = 0; i < columns.Count; i++)
-                        if (columns[i].IsPrimaryKey)
-                        {
-                            where = (where == null ? "" : where + " AND ") + "[" + columns[i].MappingName + "] = @k" + i;
-                            parameters.Add("@k" + i, values[i]);
-                        }
-                    Execute("UPDATE [" + ec.MappingName + "] SET " + string.Join(", ", names) + " WHERE " + where, parameters, false);
+                    object[] keys = columns.FindAll(c => c.IsPrimaryKey).ConvertAll(c => values[columns.IndexOf(c)]).ToArray();
+                    Execute("UPDATE [" + ec.MappingName + "] SET " + string.Join(", ", names) + " WHERE " + KeyCondition(ec, keys, parameters), parameters, false);
                 }
             }
             entity.Attach(this);
@@ -145,7 +143,7 @@ namespace ZenbeVel.Data
             }
             else
             {
-                where = Regex.Replace(ReplaceColumns(related, pc.QueryWhere), @"@\s*(\w+)", m =>
+                where = Regex.Replace(ReplaceColumns(related, pc.QueryWhere), @"@(\w+)", m =>
                 {
                     parameters["@" + m.Groups[1].Value] = ownerValues[ownerColumns.FindIndex(c => c.Name == m.Groups[1].Value)];
                     return "@" + m.Groups[1].Value;

@@ -1,0 +1,8 @@
+namespace PresenterInterfaces
+{
+    public interface ISamplePresenter
+    {
+        void GetCategories();
+        void GetProductsInCategory();
+    }
+}

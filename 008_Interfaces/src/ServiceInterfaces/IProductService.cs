@@ -1,0 +1,8 @@
+namespace ServiceInterfaces
+{
+    public interface IProductService
+    {
+        Entities.Product[] GetAllProducts();
+        Entities.Product GetProductByID(int productID);
+    }
+}
