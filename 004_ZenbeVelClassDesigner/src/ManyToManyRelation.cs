@@ -90,7 +90,7 @@ namespace ZenbeVel.ClassDesigner
 		[DomainObjectId("6a676087-a600-4022-a9c9-f0e497b117a3")]
 		[DisplayNameResource("ZenbeVel.ClassDesigner.ManyToManyRelation/Source.DisplayName", typeof(ZenbeVelClassDesignerDomainModel), "ZenbeVel.ClassDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ZenbeVel.ClassDesigner.ManyToManyRelation/Source.Description", typeof(ZenbeVelClassDesignerDomainModel), "ZenbeVel.ClassDesigner.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Source, PropertyName = "ManyToManyTargets", PropertyDisplayNameKey = "ZenbeVel.ClassDesigner.ManyToManyRelation/Source.PropertyDisplayName", Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.SourceRole, PropertyName = "ManyToManyTargets", PropertyDisplayNameKey = "ZenbeVel.ClassDesigner.ManyToManyRelation/Source.PropertyDisplayName", Multiplicity = Multiplicity.ZeroMany)]
 		public virtual ModelInterface Source
 		{
 			// Role players are not held in fields. They are read from the store by role id, so
@@ -130,7 +130,7 @@ namespace ZenbeVel.ClassDesigner
 		[DomainObjectId("d618538b-7e94-4f4c-afa7-ea71887970b1")]
 		[DisplayNameResource("ZenbeVel.ClassDesigner.ManyToManyRelation/Target.DisplayName", typeof(ZenbeVelClassDesignerDomainModel), "ZenbeVel.ClassDesigner.GeneratedCode.DomainModelResx")]
 		[DescriptionResource("ZenbeVel.ClassDesigner.ManyToManyRelation/Target.Description", typeof(ZenbeVelClassDesignerDomainModel), "ZenbeVel.ClassDesigner.GeneratedCode.DomainModelResx")]
-		[DomainRole(DomainRoleOrder.Target, PropertyName = "ManyToManySources", PropertyDisplayNameKey = "ZenbeVel.ClassDesigner.ManyToManyRelation/Target.PropertyDisplayName", Multiplicity = Multiplicity.ZeroMany)]
+		[DomainRole(DomainRoleOrder.TargetRole, PropertyName = "ManyToManySources", PropertyDisplayNameKey = "ZenbeVel.ClassDesigner.ManyToManyRelation/Target.PropertyDisplayName", Multiplicity = Multiplicity.ZeroMany)]
 		public virtual ModelInterface Target
 		{
 			// This reads the Target end from the store by role id, the same way Source is read.

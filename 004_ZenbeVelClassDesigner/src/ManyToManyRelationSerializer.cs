@@ -615,7 +615,7 @@ namespace ZenbeVel.ClassDesigner
 							RoleAssignment.CreatePlaceholderRoleAssignment(ManyToManyRelation.SourceDomainRoleId),
 							RoleAssignment.CreatePlaceholderRoleAssignment(ManyToManyRelation.TargetDomainRoleId),
 							}, 
-					new PropertyAssignment(ElementFactory.IdPropertyAssignment, guidId)); 
+					new PropertyAssignment[] { new PropertyAssignment(ElementFactory.IdPropertyAssignment, guidId) }); 
 			}
 			catch (ArgumentNullException)
 			{

@@ -1145,7 +1145,7 @@ namespace ZenbeVel.ClassDesigner
 			// gives "/M/IOrder"; a plain "M" gives "/M/IOrder".
 			string name = instance.Name;
 			string modelQualifier = null;
-			global::ZenbeVel.ClassDesigner.ModelRoot model = instance.Model;
+			global::ZenbeVel.ClassDesigner.Model model = instance.Model;
 			// An interface that is not yet attached to a model has no qualifier, and gets the root
 			// form "/Name".
 			if (model != null)
@@ -1179,9 +1179,9 @@ namespace ZenbeVel.ClassDesigner
 
 			global::ZenbeVel.ClassDesigner.ModelInterface instance = element as global::ZenbeVel.ClassDesigner.ModelInterface;
 			global::System.Diagnostics.Debug.Assert(instance != null, @"Expecting an instance of ModelInterface!");
-			// The qualifier is taken from the owning ModelRoot, so all interfaces in one model
+			// The qualifier is taken from the owning Model, so all interfaces in one model
 			// share it. A detached interface gives an empty qualifier.
-			global::ZenbeVel.ClassDesigner.ModelRoot modelRoot = instance.Model;
+			global::ZenbeVel.ClassDesigner.Model modelRoot = instance.Model;
 			if (modelRoot != null)
 			{
 				global::Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer modelRootSerializer = directory.GetSerializer(modelRoot.GetDomainClass().Id);

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Collections.ObjectModel;
 using Microsoft.VisualStudio.Modeling;
+using Microsoft.VisualStudio.Modeling.Design;
 using Microsoft.VisualStudio.Modeling.Diagrams;
 using Microsoft.VisualStudio.Modeling.Diagrams.GraphObject;
 using System.Diagnostics;
