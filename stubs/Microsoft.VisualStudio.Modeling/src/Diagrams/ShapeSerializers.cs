@@ -1,6 +1,7 @@
 // Stand-in for the host modelling SDK's shape serializer bases: ShapeElementXmlSerializer reads and writes what every
 // shape keeps in a diagram file (its subject's Id, its bounds, its nested shapes) and BinaryLinkShapeSerializer is its
-// connector kind. After reading nested shapes it lets the diagram join each connector to its end shapes
+// connector kind. A shape names its subject by Id, or by qualified name where the subject is referenced by moniker.
+// After reading nested shapes it lets the diagram join each connector to its end shapes
 // (OnChildConfiguring) and initializes the shapes.
 using System;
 using System.Collections.Generic;
@@ -16,13 +17,16 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		protected virtual void ReadPropertiesFromAttributes(SerializationContext serializationContext, ModelElement element, XmlReader reader)
 		{
 			ShapeElement shape = (ShapeElement)element;
-			Guid subjectId;
-			if (Guid.TryParse(reader.GetAttribute("subject") ?? string.Empty, out subjectId))
+			string subjectReference = reader.GetAttribute("subject");
+			if (subjectReference != null)
 			{
-				ModelElement subject = shape.Store.ElementDirectory.FindElement(subjectId);
-				if (subject != null)
+				foreach (ModelElement candidate in shape.Store.ElementDirectory.AllElements)
 				{
-					shape.Associate(subject);
+					if (SubjectReference(serializationContext, candidate) == subjectReference)
+					{
+						shape.Associate(candidate);
+						break;
+					}
 				}
 			}
 			string[] bounds = (reader.GetAttribute("absoluteBounds") ?? string.Empty).Split(',');
@@ -96,7 +100,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 			ShapeElement shape = (ShapeElement)element;
 			if (shape.ModelElement != null)
 			{
-				writer.WriteAttributeString("subject", shape.ModelElement.Id.ToString("D"));
+				writer.WriteAttributeString("subject", SubjectReference(serializationContext, shape.ModelElement));
 			}
 			if (!(shape is BinaryLinkShape))
 			{
@@ -121,6 +125,16 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 				}
 				writer.WriteEndElement();
 			}
+		}
+
+		/// <summary>How a shape names its subject: the subject's qualified name (as in its monikers) when its class is
+		/// referenced by moniker, since such elements get new Ids on every load, else its Id.</summary>
+		private static string SubjectReference(SerializationContext serializationContext, ModelElement subject)
+		{
+			DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(subject.GetDomainClass().Id);
+			return serializer != null && !string.IsNullOrEmpty(serializer.MonikerTagName)
+				? serializer.CalculateQualifiedName(serializationContext.Directory, subject)
+				: subject.Id.ToString("D");
 		}
 	}
 
