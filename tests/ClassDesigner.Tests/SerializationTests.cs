@@ -97,6 +97,22 @@ namespace ClassDesigner.Tests
 			if (!fails) Assert.Equal(CodeLanguage.CSharp, model.Language);
 		}
 
+		[Fact]
+		public void ManyToManyTargetSideTakesTheTargetLazyLoad()
+		{
+			Model model = NewModel(CodeLanguage.CSharp);
+			ManyToManyRelation relation = ManyToManyRelation.GetLinksToManyToManyTargets(model.Interfaces.Single(i => i.Name == "Customer")).Single();
+			using (Transaction transaction = model.Store.TransactionManager.BeginTransaction("lazy"))
+			{
+				relation.TargetLazyLoad = false;
+				transaction.Commit();
+			}
+			string[] lines = new CodeGenerationHelper(model, "Shop").Generate().Split('\n');
+
+			Assert.Equal(2, lines.Count(l => l.Contains("[ManyToManyQuery(")));
+			Assert.Single(lines, l => l.Contains("[ManyToManyQuery(") && l.Contains("LazyLoad=true"));
+		}
+
 		[Theory]
 		[InlineData(CodeLanguage.CSharp, "public interface Customer : Entity", "Order[] Orders", "[FkQuery(", "[ManyToManyQuery(", "[PkReverseQuery(", "[FriendKey(typeof(Customer))]")]
 		[InlineData(CodeLanguage.VB, "Public Interface Customer", "Property Orders() As Order()", "<FkQuery(", "<ManyToManyQuery(", "<PkReverseQuery(", "FriendKey(GetType(Customer))>")]

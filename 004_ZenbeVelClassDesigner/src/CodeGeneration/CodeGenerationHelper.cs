@@ -749,8 +749,8 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                         cat.Arguments.Add(GetPrimitiveTypeAttributeArgument(relation.TargetRelationKey));
                     if (!string.IsNullOrEmpty(relation.TargetWhere))
                         cat.Arguments.Add(GetNamedAttributeArgument("AdditionalWhere", relation.TargetWhere));
-                    if (relation.SourceLazyLoad)
-                        cat.Arguments.Add(GetNamedAttributeArgument("LazyLoad", relation.SourceLazyLoad));
+                    if (relation.TargetLazyLoad)
+                        cat.Arguments.Add(GetNamedAttributeArgument("LazyLoad", relation.TargetLazyLoad));
                     memberProperty.CustomAttributes.Add(cat);
 
                     if (!relation.TargetIsSerialization)
