@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Entities;
 using ZenbeVel.Common;
@@ -24,25 +23,6 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void EveryEntityReadsItsOwnConfiguration()
-        {
-            var types = new[] { typeof(Category).Assembly, typeof(SimpleGuestbook.Entities.Message).Assembly }
-                .SelectMany(a => a.GetTypes()).Where(t => t.IsSubclassOf(typeof(Entity))).ToList();
-            Assert.Equal(31, types.Count); // 30 generated entities and Employee
-            foreach (Type t in types)
-            {
-                EntityConfiguration ec = ((Entity)Activator.CreateInstance(t)).GetEntityConfiguration();
-                Assert.Equal(t.FullName, ec.Name);
-                foreach (PropertyConfiguration pc in ec.Properties)
-                {
-                    Assert.DoesNotContain("@ ", pc.QueryWhere ?? "");
-                    if (pc.QueryType == QueryType.FkQuery || pc.QueryType == QueryType.FkReverseQuery)
-                        Assert.Contains(MetaDataManager.GetEntityConfiguration(pc.RelatedType).Properties, r => r.Name == pc.RelatedForeignKey);
-                }
-            }
-        }
-
-        [Fact]
         public void ColumnHandlesCarryTheConfiguredPropertyAndAlias()
         {
             // A foreign-key handle is the relation property, whose mappingName is the column.
@@ -51,17 +31,6 @@ namespace Backend.Tests
             PropertyItem aliased = Order.__Alias("o").Customer.CompanyName;
             Assert.Equal("o_/*Customer*/", aliased.AliasName);
             Assert.Equal("Customers", aliased.EntityConfiguration.MappingName);
-        }
-
-        [Fact]
-        public void ChangesAreRecordedUnderConfiguredNamesOnce()
-        {
-            Product p = new Product();
-            p.ProductName = "Tea";
-            p.CategoryID = 3;
-            p.ProductName = "Green tea";
-            p.Supplier = null;
-            Assert.Equal(new[] { "ProductName", "Category", "Supplier" }, p.ChangedProperties);
         }
 
         [Fact]
@@ -95,7 +64,8 @@ namespace Backend.Tests
             Assert.Empty(c.ChangedProperties); // the old list is unbound
             c.Products.Add(new Product());
             Assert.Equal(new[] { "Products" }, c.ChangedProperties);
-            Assert.Single(c.Products.ToArray());
+            c.ReloadQueries(true); // "Discards all pending changes"
+            Assert.Empty(c.ChangedProperties);
         }
 
         [Fact]

@@ -49,6 +49,10 @@ namespace Backend.Tests
         public void GetCategoriesDropsEmptyCategoriesAndShowsTheFirstOnesProducts()
         {
             AddCategory("Empty");
+            presenter.GetCategories();
+            Assert.Empty(view.Categories);
+            Assert.Null(view.ProductsInCategory); // left unchanged when no category has products
+
             long drinks = AddCategory("Drinks");
             long sauces = AddCategory("Sauces");
             AddProduct("Chai", drinks);
@@ -59,17 +63,6 @@ namespace Backend.Tests
 
             Assert.Equal(new[] { "Drinks", "Sauces" }, view.Categories.Select(c => c.CategoryName));
             Assert.Equal(new[] { "Chai", "Chang" }, view.ProductsInCategory.Select(p => p.ProductName));
-        }
-
-        [Fact]
-        public void GetCategoriesWithoutAnyProductsLeavesProductsInCategoryUnset()
-        {
-            AddCategory("Empty");
-
-            presenter.GetCategories();
-
-            Assert.Empty(view.Categories);
-            Assert.Null(view.ProductsInCategory);
         }
 
         [Fact]
@@ -102,10 +95,11 @@ namespace Backend.Tests
         {
             CategoryService service = new CategoryService();
             int id = (int)AddCategory("Drinks");
+            AddCategory("Sauces");
 
             service.DeleteCategory(id);
 
-            Assert.Equal(0, service.GetAllCategoryCount());
+            Assert.Equal(1, service.GetAllCategoryCount());
             Assert.Null(service.GetCategoryByID(id));
         }
 

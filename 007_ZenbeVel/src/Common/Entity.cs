@@ -22,10 +22,6 @@ namespace ZenbeVel.Common
         private readonly HashSet<string> loadedProperties = new HashSet<string>();
         private readonly Dictionary<string, EventHandler> listHandlers = new Dictionary<string, EventHandler>();
 
-        protected Entity()
-        {
-        }
-
         public abstract EntityConfiguration GetEntityConfiguration();
 
         public abstract void ReloadQueries(bool includeLazyLoadQueries);
@@ -58,11 +54,13 @@ namespace ZenbeVel.Common
                 changedProperties.Add(propertyName);
         }
 
-        // A list query property was loaded or assigned: it counts as loaded (even when null), and the
-        // list handlers move from the old list to the new one.
+        // A list query property was loaded or assigned: it counts as loaded (even when null), the
+        // changes recorded on the old list are discarded (as ReloadQueries promises), and the list
+        // handlers move from the old list to the new one.
         protected void OnQueryPropertyChanged(string propertyName, object oldValue, object newValue)
         {
             loadedProperties.Add(propertyName);
+            changedProperties.Remove(propertyName);
             EventHandler handler;
             if (oldValue is IEntityArrayList oldList && listHandlers.TryGetValue(propertyName, out handler))
             {

@@ -6,19 +6,15 @@ namespace ZenbeVel.Common
     public enum QueryType { None, FkQuery, FkReverseQuery, PkQuery, PkReverseQuery, ManyToManyQuery, CustomQuery }
 
     /// <summary>
-    /// An entity's mapping, read from the XML of its EmbeddedEntityConfigurationAttribute.
+    /// An entity's mapping, read from the XML of its EmbeddedEntityConfigurationAttribute. Only the
+    /// attributes the framework reads are declared; the reader skips the others.
     /// </summary>
     [Serializable]
     [XmlRoot("EntityConfiguration")]
     public class EntityConfiguration
     {
         [XmlAttribute("name")] public string Name { get; set; }
-        [XmlAttribute("isReadOnly")] public bool IsReadOnly { get; set; }
-        [XmlAttribute("isAutoPreLoad")] public bool IsAutoPreLoad { get; set; }
-        [XmlAttribute("isBatchUpdate")] public bool IsBatchUpdate { get; set; }
-        [XmlAttribute("isRelation")] public bool IsRelation { get; set; }
         [XmlAttribute("mappingName")] public string MappingName { get; set; }
-        [XmlAttribute("batchSize")] public int BatchSize { get; set; }
 
         [XmlArray("Properties"), XmlArrayItem("Property")]
         public PropertyConfiguration[] Properties { get; set; }
@@ -31,13 +27,8 @@ namespace ZenbeVel.Common
     public class PropertyConfiguration
     {
         [XmlAttribute("name")] public string Name { get; set; }
-        [XmlAttribute("type")] public string Type { get; set; }
-        [XmlAttribute("isInherited")] public bool IsInherited { get; set; }
         [XmlAttribute("isReadOnly")] public bool IsReadOnly { get; set; }
-        [XmlAttribute("isCompoundUnit")] public bool IsCompoundUnit { get; set; }
-        [XmlAttribute("isContained")] public bool IsContained { get; set; }
         [XmlAttribute("isQuery")] public bool IsQuery { get; set; }
-        [XmlAttribute("isFriendKey")] public bool IsFriendKey { get; set; }
         [XmlAttribute("isLazyLoad")] public bool IsLazyLoad { get; set; }
         [XmlAttribute("queryWhere")] public string QueryWhere { get; set; }
         // Absent on plain columns, which then keep None.
@@ -47,13 +38,8 @@ namespace ZenbeVel.Common
         [XmlAttribute("relatedType")] public string RelatedType { get; set; }
         [XmlAttribute("relationType")] public string RelationType { get; set; }
         [XmlAttribute("relatedForeignKey")] public string RelatedForeignKey { get; set; }
-        [XmlAttribute("isIndexProperty")] public bool IsIndexProperty { get; set; }
-        [XmlAttribute("isIndexPropertyDesc")] public bool IsIndexPropertyDesc { get; set; }
-        [XmlAttribute("isSerializationIgnore")] public bool IsSerializationIgnore { get; set; }
         [XmlAttribute("mappingName")] public string MappingName { get; set; }
         [XmlAttribute("mappingColumnType")] public string MappingColumnType { get; set; }
-        [XmlAttribute("sqlType")] public string SqlType { get; set; }
         [XmlAttribute("isPrimaryKey")] public bool IsPrimaryKey { get; set; }
-        [XmlAttribute("isNotNull")] public bool IsNotNull { get; set; }
     }
 }

@@ -118,7 +118,7 @@ namespace ZenbeVel.Data
         /// <summary>
         /// Runs the owner's query property and gives a returnEntityType[] (empty, never null).
         /// {X} in the condition or order is the related entity's column for property X; @Y is the
-        /// owner's stored value of property Y. A null owner value gives an empty result.
+        /// owner's stored value of property Y. A null owner value matches no row.
         /// </summary>
         internal Array Query(Type returnEntityType, string propertyName, Entity owner)
         {
@@ -149,9 +149,6 @@ namespace ZenbeVel.Data
                     return "@" + m.Groups[1].Value;
                 });
             }
-            foreach (object value in parameters.Values)
-                if (value == null)
-                    return Array.CreateInstance(returnEntityType, 0);
             if (!string.IsNullOrEmpty(pc.QueryOrderBy))
                 where += " ORDER BY " + ReplaceColumns(related, pc.QueryOrderBy);
             return Select(returnEntityType, where, parameters);
