@@ -60,17 +60,6 @@ namespace ZenbeVel.ClassDesigner
 		{
 		}
 		#endregion
-		#region InterfaceShape(Store) constructor
-		/// <summary>
-		/// InterfaceShape Constructor.
-		/// </summary>
-		/// <param name="store">Store in which element is to be created.</param>
-		/// <param name="propertyAssignments">List of domain properties and values to be assigned on create.</param>
-		public InterfaceShape(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: this((store != null) ? store.DefaultPartition : null, propertyAssignments)
-		{
-		}
-		#endregion
 		/// <summary>
 		/// Returns the identifier of the principal domain class for this shape type: InterfaceShape
 		/// </summary>
@@ -148,22 +137,6 @@ namespace ZenbeVel.ClassDesigner
 				}
 				return decorators;
 			}
-		}
-
-		/// <summary>
-		/// Finds a decorator by name.
-		///		Valid values for decoratorName for the 'ZenbeVel.ClassDesigner.InterfaceShape' shape:
-		///			<para>'Name'</para>
-		/// </summary>
-		/// <param name="decoratorName">Name of the decorator to find.</param>
-		/// <returns>The decorator found. Returns null if no decorator exists with the provided name.</returns>
-		public static Decorator FindInterfaceShapeDecorator(string decoratorName)
-		{
-			if (decorators == null)
-			{
-				return null;
-			}
-			return ShapeElement.FindDecorator(decorators, decoratorName);
 		}
 
 		/// <summary>

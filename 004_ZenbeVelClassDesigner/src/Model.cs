@@ -21,16 +21,6 @@ namespace ZenbeVel.ClassDesigner
 		/// <summary>
 		/// Model Constructor.
 		/// </summary>
-		/// <param name="store">Store in which this element is to be created.</param>
-		/// <param name="propertyAssignments">List of domain property id/value pairs to set once the element has been created.</param>
-		public Model(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: this((store != null ? store.DefaultPartition : null), propertyAssignments)
-		{
-		}
-
-		/// <summary>
-		/// Model Constructor.
-		/// </summary>
 		/// <param name="partition">Partition in which this element is to be created.</param>
 		/// <param name="propertyAssignments">List of domain property id/value pairs to set once the element has been created.</param>
 		public Model(global::Microsoft.VisualStudio.Modeling.Partition partition, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)

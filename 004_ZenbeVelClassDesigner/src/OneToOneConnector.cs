@@ -2,7 +2,6 @@ namespace ZenbeVel.ClassDesigner
 {
 	using System;
 	using System.Collections.Generic;
-	using System.Runtime.CompilerServices;
 	using Microsoft.VisualStudio.Modeling;
 	using Microsoft.VisualStudio.Modeling.Design;
 	using Microsoft.VisualStudio.Modeling.Diagrams;
@@ -35,11 +34,6 @@ namespace ZenbeVel.ClassDesigner
 		/// Stores the decorators for this shape type.
 		/// </summary>
 		private static IList<Decorator> decorators;
-
-		/// <summary>
-		/// Handlers of the DecoratorsInitialized event.
-		/// </summary>
-		private static EventHandler DecoratorsInitializedLocal;
 		
 		#region Constructor, domain class Id
 		
@@ -51,17 +45,6 @@ namespace ZenbeVel.ClassDesigner
 		/// <param name="propertyAssignments">List of domain properties and values to be assigned on create.</param>
 		public OneToOneConnector(global::Microsoft.VisualStudio.Modeling.Partition partition, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
-		{
-		}
-		#endregion
-		#region OneToOneConnector(Store) constructor
-		/// <summary>
-		/// OneToOneConnector Constructor.
-		/// </summary>
-		/// <param name="store">Store in which element is to be created.</param>
-		/// <param name="propertyAssignments">List of domain properties and values to be assigned on create.</param>
-		public OneToOneConnector(global::Microsoft.VisualStudio.Modeling.Store store, params global::Microsoft.VisualStudio.Modeling.PropertyAssignment[] propertyAssignments)
-			: this((store != null) ? store.DefaultPartition : null, propertyAssignments)
 		{
 		}
 		#endregion
@@ -105,23 +88,6 @@ namespace ZenbeVel.ClassDesigner
 		}
 
 		/// <summary>
-		/// Raised after the decorators have been created.
-		/// </summary>
-		public new static event EventHandler DecoratorsInitialized
-		{
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			add
-			{
-				DecoratorsInitializedLocal += value;
-			}
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			remove
-			{
-				DecoratorsInitializedLocal -= value;
-			}
-		}
-
-		/// <summary>
 		/// Gets the list of decorators for this shape.
 		/// </summary>
 		public override IList<Decorator> Decorators
@@ -130,38 +96,14 @@ namespace ZenbeVel.ClassDesigner
 			{
 				if (decorators == null)
 				{
-					// The first access builds the list and raises DecoratorsInitialized exactly as
-					// ManyToOneConnector does, but with its own handler list.
+					// Built on the first access and shared by every OneToOneConnector; nothing binds
+					// its decorators, so no DecoratorsInitialized event is raised.
 					decorators = base.CreateDecorators();
-
-					EventHandler handler = DecoratorsInitializedLocal;
-					if (handler != null)
-					{
-						handler(this, EventArgs.Empty);
-					}
 				}
 				return decorators;
 			}
 		}
 
-		/// <summary>
-		/// Finds a decorator by name.
-		///		Valid values for decoratorName for the 'ZenbeVel.ClassDesigner.OneToOneConnector' shape:
-		///			<para>'OneSource'</para>
-		///			<para>'OneTarget'</para>
-		/// </summary>
-		/// <param name="decoratorName">Name of the decorator to find.</param>
-		/// <returns>The decorator found. Returns null if no decorator exists with the provided name.</returns>
-		public static Decorator FindOneToOneConnectorDecorator(string decoratorName)
-		{
-			if (decorators == null)
-			{
-				return null;
-			}
-			// The valid names here are "OneSource" and "OneTarget", which are the TextField
-			// names set in InitializeDecorators.
-			return ShapeElement.FindDecorator(decorators, decoratorName);
-		}
 		#endregion
 		
 		#region Protected ShapeElement methods.
@@ -211,16 +153,6 @@ namespace ZenbeVel.ClassDesigner
 			// No marker at the source end and a filled arrow at the target end; the diamonds at the
 			// source end belong to the many-to-one and many-to-many connectors.
 			this.SetDecorators(null, LinkDecorator.DecoratorFilledArrow, false);
-		}
-
-		/// <summary>
-		/// Customizes the additional display fields (not inherited from base classes)
-		/// that will be displayed when an instance of OneToOneConnector is rendered.
-		/// </summary>
-		/// <param name="shapeFields"></param>
-		protected override void InitializeShapeFields(IList<ShapeField> shapeFields)
-		{
-			base.InitializeShapeFields(shapeFields);
 		}
 
 		/// <summary>

@@ -28,15 +28,6 @@ namespace ZenbeVel.ClassDesigner
 
 		#region Load
 		/// <summary>
-		/// Loads a model file into a new store that has the designer's domain models loaded.
-		/// </summary>
-		public virtual Model LoadModel(SerializationResult serializationResult, string fileName, ISchemaResolver schemaResolver)
-		{
-			Store store = new Store((IServiceProvider)null);
-			return LoadModel(serializationResult, store.DefaultPartition, fileName, schemaResolver);
-		}
-
-		/// <summary>
 		/// Loads a model file into the given partition: the root element is read inside a transaction,
 		/// the monikers are resolved, and the transaction is committed only when the result has not failed.
 		/// </summary>

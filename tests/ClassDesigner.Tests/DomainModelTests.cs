@@ -19,7 +19,7 @@ namespace ClassDesigner.Tests
 				ModelInterface order, customer, invoice, product;
 				using (Transaction t = store.TransactionManager.BeginTransaction("Build model"))
 				{
-					model = new Model(store);
+					model = new Model(store.DefaultPartition);
 					// Created the way the toolbox does: by domain class id through the domain model.
 					order = (ModelInterface)store.ElementFactory.CreateElement(ModelInterface.DomainClassId);
 					customer = new ModelInterface(store);
@@ -44,7 +44,7 @@ namespace ClassDesigner.Tests
 				Assert.Equal(new[] { "Order", "Customer", "Invoice", "Product" }, model.Interfaces.Select(i => i.Name));
 				Assert.Same(model, order.Model);
 				Assert.Equal("OrderId", order.Properties.Single().Name);
-				Assert.Same(order, order.Properties[0].ModelInterface);
+				Assert.Same(order, order.Properties.Single().ModelInterface);
 
 				Assert.Same(invoice, order.OneToOneTarget.Single());
 				Assert.Same(order, invoice.OneToOneSources.Single());

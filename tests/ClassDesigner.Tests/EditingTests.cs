@@ -22,7 +22,7 @@ namespace ClassDesigner.Tests
 		{
 			store.LoadDomainModels(typeof(CoreDesignSurfaceDomainModel), typeof(ZenbeVelClassDesignerDomainModel));
 			ZenbeVelClassDesignerDomainModel.EnableDiagramRules(store);
-			model = Edit(() => new Model(store));
+			model = Edit(() => new Model(store.DefaultPartition));
 			diagram = Edit(() => new ZenbeVelClassDesignerDiagram(store));
 			diagram.Associate(model);
 		}
@@ -68,6 +68,13 @@ namespace ClassDesigner.Tests
 		private static IList<string> PropertiesCompartment(ModelInterface mi)
 		{
 			return ShapeOf<InterfaceShape>(mi).NestedChildShapes.OfType<Compartment>().Single(c => c.Name == "Properties").ItemTexts;
+		}
+
+		/// <summary>The middle of a shape, which lies in its "Properties" compartment.</summary>
+		private static PointD Middle(ModelElement element)
+		{
+			RectangleD bounds = ShapeOf<InterfaceShape>(element).AbsoluteBounds;
+			return new PointD(bounds.Location.X + bounds.Size.Width / 2, bounds.Location.Y + bounds.Size.Height / 2);
 		}
 
 		private static IList<ModelingToolboxItem> ToolboxItems()
@@ -119,6 +126,11 @@ namespace ClassDesigner.Tests
 			Assert.Same(ShapeOf<InterfaceShape>(customer), manyToMany.FromShape);
 			Assert.Same(orderShape, manyToMany.ToShape);
 			Assert.Same(LinkDecorator.DecoratorFilledDiamond, manyToMany.DecoratorFrom);
+
+			// A relation that gets another interface takes its connector along.
+			ModelInterface invoice = AddInterface("Invoice");
+			Edit(() => ((ManyToManyRelation)links[2]).Source = invoice);
+			Assert.Same(ShapeOf<InterfaceShape>(invoice), manyToMany.FromShape);
 		}
 
 		[Fact]
@@ -127,16 +139,16 @@ namespace ClassDesigner.Tests
 			ModelInterface order = AddInterface("Order", "Id");
 			ModelInterface customer = AddInterface("Customer");
 			DiagramView view = new DiagramView(diagram);
-			// The centres of the shapes lie in their "Properties" compartments, which pass the drop on to the shape.
-			PointD from = ShapeOf<InterfaceShape>(order).AbsoluteBounds.Center;
-			PointD to = ShapeOf<InterfaceShape>(customer).AbsoluteBounds.Center;
+			// The compartments under the mouse pass the drop on to their shapes.
+			PointD from = Middle(order);
+			PointD to = Middle(customer);
 
 			IList<ModelingToolboxItem> items = ToolboxItems();
 			Type[] relations = { typeof(OneToOneRelation), typeof(ManyToOneRelation), typeof(ManyToManyRelation) };
 			for (int i = 0; i < 3; i++)
 			{
 				view.Toolbox.SelectedToolboxItem = items[i + 1];
-				diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView, from));
+				diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView));
 				ConnectAction action = (ConnectAction)view.DiagramClientView.ActiveMouseAction;
 				action.MouseDown(view.DiagramClientView, from);
 				Assert.True(action.MouseUp(view.DiagramClientView, to));
@@ -147,7 +159,7 @@ namespace ClassDesigner.Tests
 				// Deactivating the action marks the tool used.
 				Assert.Null(view.Toolbox.SelectedToolboxItem);
 			}
-			diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView, from));
+			diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView));
 			Assert.Null(view.DiagramClientView.ActiveMouseAction);
 		}
 
@@ -156,10 +168,10 @@ namespace ClassDesigner.Tests
 		{
 			ModelInterface order = AddInterface("Order");
 			DiagramView view = new DiagramView(diagram);
-			PointD onOrder = ShapeOf<InterfaceShape>(order).AbsoluteBounds.Center;
+			PointD onOrder = Middle(order);
 			PointD onDiagram = new PointD(50, 50);
 			view.Toolbox.SelectedToolboxItem = ToolboxItems()[2];
-			diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView, onDiagram));
+			diagram.OnViewMouseEnter(new DiagramPointEventArgs(view.DiagramClientView));
 			ConnectAction action = (ConnectAction)view.DiagramClientView.ActiveMouseAction;
 
 			Assert.Same(Cursors.No, action.GetCursor(Cursors.Default, view.DiagramClientView, onDiagram));
@@ -179,16 +191,16 @@ namespace ClassDesigner.Tests
 
 			Edit(() => order.Properties.Add(new ModelProperty(store) { Name = "Email" }));
 			Assert.Equal(new[] { "Id", "Name", "Email" }, PropertiesCompartment(order));
-			Edit(() => order.Properties[1].Name = "FullName");
+			Edit(() => order.Properties.ElementAt(1).Name = "FullName");
 			Assert.Equal(new[] { "Id", "FullName", "Email" }, PropertiesCompartment(order));
 			Edit(() => order.Properties.Move(2, 0));
 			Assert.Equal(new[] { "Email", "Id", "FullName" }, PropertiesCompartment(order));
-			Edit(() => order.Properties[1].Delete());
+			Edit(() => order.Properties.ElementAt(1).Delete());
 			Assert.Equal(new[] { "Email", "FullName" }, PropertiesCompartment(order));
 
 			// A property moved to another interface leaves one compartment and joins the other.
 			ModelInterface customer = AddInterface("Customer");
-			Edit(() => DomainRoleInfo.SetRolePlayer(InterfaceHasProperty.GetLinks(order, order.Properties[0]).Single(), InterfaceHasProperty.ModelInterfaceDomainRoleId, customer));
+			Edit(() => DomainRoleInfo.SetRolePlayer(InterfaceHasProperty.GetLinks(order, order.Properties.First()).Single(), InterfaceHasProperty.ModelInterfaceDomainRoleId, customer));
 			Assert.Equal(new[] { "FullName" }, PropertiesCompartment(order));
 			Assert.Equal(new[] { "Email" }, PropertiesCompartment(customer));
 		}

@@ -20,7 +20,7 @@ namespace ClassDesigner.Tests
 			store.LoadDomainModels(typeof(CoreDesignSurfaceDomainModel), typeof(ZenbeVelClassDesignerDomainModel));
 			using (Transaction transaction = store.TransactionManager.BeginTransaction("model"))
 			{
-				Model model = new Model(store);
+				Model model = new Model(store.DefaultPartition);
 				model.Language = language;
 				model.OutputNamespace = "Shop";
 				ModelInterface customer = new ModelInterface(store) { Name = "Customer", MappingName = "Customers" };
@@ -48,31 +48,37 @@ namespace ClassDesigner.Tests
 
 		private static Model Load(string path, SerializationResult result)
 		{
-			return ZenbeVelClassDesignerSerializationHelper.Instance.LoadModel(result, path, null);
+			return ZenbeVelClassDesignerSerializationHelper.Instance.LoadModel(result, new Store((IServiceProvider)null).DefaultPartition, path, null);
 		}
 
 		[Fact]
-		public void ModelSavedAndReadBackIsEqual()
+		public void ModelAndDiagramSavedAndReadBackAreEqual()
 		{
+			ZenbeVelClassDesignerSerializationHelper helper = ZenbeVelClassDesignerSerializationHelper.Instance;
 			string first = TempFile(), second = TempFile();
 			SerializationResult result = new SerializationResult();
-			ZenbeVelClassDesignerSerializationHelper.Instance.SaveModel(result, NewModel(CodeLanguage.VB), first);
-			Model loaded = Load(first, result);
-			ZenbeVelClassDesignerSerializationHelper.Instance.SaveModel(result, loaded, second);
+			Model model = NewModel(CodeLanguage.VB);
+			helper.SaveModelAndDiagram(result, model, first, helper.CreateDiagram(model.Partition, model), first + ".diagram");
+			ZenbeVelClassDesignerDiagram diagram;
+			Model loaded = helper.LoadModelAndDiagram(result, new Store((IServiceProvider)null).DefaultPartition, first, first + ".diagram", null, out diagram);
+			helper.SaveModelAndDiagram(result, loaded, second, diagram, second + ".diagram");
 
 			Assert.False(result.Failed, string.Join("; ", result.Select(m => m.ToString())));
 			Assert.Equal(File.ReadAllText(first), File.ReadAllText(second));
+			Assert.Equal(File.ReadAllText(first + ".diagram"), File.ReadAllText(second + ".diagram"));
 			Assert.Equal(CodeLanguage.VB, loaded.Language);
 			ModelInterface customer = loaded.Interfaces.Single(i => i.Name == "Customer");
 			ModelInterface order = loaded.Interfaces.Single(i => i.Name == "Order");
 			Assert.True(order.ReadOnly);
 			Assert.Equal(new[] { "CustomerID", "Name" }, customer.Properties.Select(p => p.Name));
-			Assert.False(customer.Properties[1].UseNullables);
+			Assert.False(customer.Properties.ElementAt(1).UseNullables);
 			Assert.Equal(QueryType.PkReverseQuery, OneToOneRelation.GetLinksToOneToOneTarget(customer).Single().TargetQuery);
 			Assert.Same(order, OneToOneRelation.GetLinksToOneToOneTarget(customer).Single().Target);
 			Assert.Same(customer, order.Targets.Single());
 			Assert.Same(order, customer.ManyToManyTargets.Single());
 			Assert.Equal("x > 1", ManyToManyRelation.GetLinksToManyToManyTargets(customer).Single().SourceWhere);
+			// The shapes read back show the loaded interfaces, and the connectors join them.
+			Assert.Same(order, diagram.NestedChildShapes.OfType<ManyToOneConnector>().Single().FromShape.ModelElement);
 		}
 
 		[Theory]

@@ -1,5 +1,5 @@
 // Stand-in for the host modelling SDK's toolbox item: it keeps what the designer's toolbox helper gives it
-// (caption, bitmap, tab, F1 keyword, tooltip, element prototype, filters) for a host toolbox to show.
+// (caption, bitmap, tab name, tooltip, element prototype, filters) for a host toolbox to show.
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -14,9 +14,7 @@ namespace Microsoft.VisualStudio.Modeling.Design
 			this.Position = position;
 			this.DisplayName = displayName;
 			this.Bitmap = bitmap;
-			this.TabNameId = tabNameId;
 			this.TabName = tabName;
-			this.F1Keyword = f1Keyword;
 			this.Tooltip = tooltip;
 			this.Prototype = prototype;
 			this.Filters = new ReadOnlyCollection<ToolboxItemFilterAttribute>(filters ?? new ToolboxItemFilterAttribute[0]);
@@ -26,9 +24,7 @@ namespace Microsoft.VisualStudio.Modeling.Design
 		public int Position { get; private set; }
 		public string DisplayName { get; private set; }
 		public Bitmap Bitmap { get; private set; }
-		public string TabNameId { get; private set; }
 		public string TabName { get; private set; }
-		public string F1Keyword { get; private set; }
 		public string Tooltip { get; private set; }
 		public ElementGroupPrototype Prototype { get; private set; }
 		public ReadOnlyCollection<ToolboxItemFilterAttribute> Filters { get; private set; }

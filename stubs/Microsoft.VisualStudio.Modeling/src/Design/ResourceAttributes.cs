@@ -1,39 +1,25 @@
 // Stand-in for the host modelling SDK's resource-backed display attributes (DisplayNameResource,
-// DescriptionResource, CategoryResource): each keeps a resource key, the type whose assembly holds the resources and their base name.
+// DescriptionResource, CategoryResource). They name texts for a property grid; the stand-in has no property
+// grid, so nothing reads them and they keep nothing.
 using System;
 
 namespace Microsoft.VisualStudio.Modeling.Design
 {
-	/// <summary>Common part: a key in the resources named by a base name in the assembly of a type.</summary>
-	public abstract class ResourceTextAttribute : Attribute
-	{
-		protected ResourceTextAttribute(string resourceKey, Type resourceType, string resourceBaseName)
-		{
-			this.ResourceKey = resourceKey;
-			this.ResourceType = resourceType;
-			this.ResourceBaseName = resourceBaseName;
-		}
-
-		public string ResourceKey { get; private set; }
-		public Type ResourceType { get; private set; }
-		public string ResourceBaseName { get; private set; }
-	}
-
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property)]
-	public sealed class DisplayNameResourceAttribute : ResourceTextAttribute
+	public sealed class DisplayNameResourceAttribute : Attribute
 	{
-		public DisplayNameResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) : base(resourceKey, resourceType, resourceBaseName) { }
+		public DisplayNameResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field)]
-	public sealed class DescriptionResourceAttribute : ResourceTextAttribute
+	public sealed class DescriptionResourceAttribute : Attribute
 	{
-		public DescriptionResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) : base(resourceKey, resourceType, resourceBaseName) { }
+		public DescriptionResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property)]
-	public sealed class CategoryResourceAttribute : ResourceTextAttribute
+	public sealed class CategoryResourceAttribute : Attribute
 	{
-		public CategoryResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) : base(resourceKey, resourceType, resourceBaseName) { }
+		public CategoryResourceAttribute(string resourceKey, Type resourceType, string resourceBaseName) { }
 	}
 }

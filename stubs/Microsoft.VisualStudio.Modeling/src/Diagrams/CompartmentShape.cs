@@ -39,12 +39,10 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		public Compartment(Partition partition, params PropertyAssignment[] propertyAssignments)
 			: base(partition, propertyAssignments)
 		{
-			this.Items = new ReadOnlyCollection<ModelElement>(new ModelElement[0]);
 			this.ItemTexts = new ReadOnlyCollection<string>(new string[0]);
 		}
 
 		public string Name { get; internal set; }
-		public ReadOnlyCollection<ModelElement> Items { get; internal set; }
 		public ReadOnlyCollection<string> ItemTexts { get; internal set; }
 
 		public override RectangleD AbsoluteBounds
@@ -93,7 +91,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 				shape.AddNestedChild(compartment);
 			}
 
-			List<ModelElement> items = new List<ModelElement>();
 			List<string> texts = new List<string>();
 			if (shape.ModelElement != null)
 			{
@@ -101,11 +98,9 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 				foreach (ModelElement item in new LinkedElementCollection<ModelElement>(shape.ModelElement, this.sourceDomainRoleId))
 				{
 					object value = displayProperty.GetValue(item);
-					items.Add(item);
 					texts.Add(value == null ? null : value.ToString());
 				}
 			}
-			compartment.Items = items.AsReadOnly();
 			compartment.ItemTexts = texts.AsReadOnly();
 		}
 	}

@@ -166,24 +166,16 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 
 	public class DiagramEventArgs : EventArgs
 	{
-		public DiagramEventArgs(Diagram diagram)
-		{
-			this.Diagram = diagram;
-		}
-
-		public Diagram Diagram { get; private set; }
 	}
 
+	/// <summary>The mouse over a view (the designer reads only the view, not the point).</summary>
 	public class DiagramPointEventArgs : DiagramEventArgs
 	{
-		public DiagramPointEventArgs(DiagramClientView diagramClientView, PointD mousePosition)
-			: base(diagramClientView.DiagramView.Diagram)
+		public DiagramPointEventArgs(DiagramClientView diagramClientView)
 		{
 			this.DiagramClientView = diagramClientView;
-			this.MousePosition = mousePosition;
 		}
 
 		public DiagramClientView DiagramClientView { get; private set; }
-		public PointD MousePosition { get; private set; }
 	}
 }

@@ -1,5 +1,5 @@
-// Stand-in for the host modelling SDK's image helper: turns a resource object (an image, or the bytes of one)
-// into an image the toolbox can show.
+// Stand-in for the host modelling SDK's image helper: turns a resource object (the bytes of an image, as the
+// designer's resources hold its toolbox bitmaps) into an image the toolbox can show.
 using System.Drawing;
 using System.IO;
 
@@ -9,11 +9,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	{
 		public static Image GetImage(object resource)
 		{
-			Image image = resource as Image;
-			if (image != null)
-			{
-				return image;
-			}
 			byte[] bytes = resource as byte[];
 			return bytes == null ? null : new Bitmap(new MemoryStream(bytes));
 		}

@@ -31,7 +31,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 			MouseActionDeactivatedEventHandler handler = this.MouseActionDeactivated;
 			if (handler != null)
 			{
-				handler(this, new DiagramEventArgs(this.Diagram));
+				handler(this, new DiagramEventArgs());
 			}
 		}
 

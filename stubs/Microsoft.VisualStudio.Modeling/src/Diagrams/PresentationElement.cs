@@ -35,7 +35,7 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 			List<PresentationElement> result = new List<PresentationElement>();
 			if (subject != null && subject.Store != null)
 			{
-				foreach (ModelElement element in subject.Store.ElementDirectory.AllElements)
+				foreach (ModelElement element in subject.Store.elements)
 				{
 					PresentationElement presentation = element as PresentationElement;
 					if (presentation != null && presentation.ModelElement == subject && !presentation.IsDeleted)

@@ -242,11 +242,6 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 			get { return this.Location.X + this.Size.Width; }
 		}
 
-		public PointD Center
-		{
-			get { return new PointD(this.Location.X + this.Size.Width / 2, this.Location.Y + this.Size.Height / 2); }
-		}
-
 		public bool Contains(PointD point)
 		{
 			return point.X >= this.Location.X && point.X <= this.Right && point.Y >= this.Location.Y && point.Y <= this.Location.Y + this.Size.Height;
@@ -257,10 +252,8 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 	{
 		public DiagramHitTestInfo(DiagramClientView diagramClientView)
 		{
-			this.DiagramClientView = diagramClientView;
 		}
 
-		public DiagramClientView DiagramClientView { get; private set; }
 		public DiagramItem HitDiagramItem { get; set; }
 	}
 

@@ -1,25 +1,18 @@
-// Stand-in for the host modelling SDK's drawing resources and shape text: StyleSet with pen overrides,
+// Stand-in for the host modelling SDK's drawing resources and shape text: StyleSet (pen overrides; nothing is painted),
 // DiagramPens, PenSettings, LinkDecorator (link end markers), ShapeField / TextField with AnchoringBehavior,
 // Decorator / ShapeDecorator / ConnectorDecorator and AssociatedPropertyInfo (a decorator showing a domain property).
 using System;
-using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 
 namespace Microsoft.VisualStudio.Modeling.Diagrams
 {
 	public sealed class StyleSetResourceId
 	{
-		public StyleSetResourceId(string name)
-		{
-			this.Name = name;
-		}
-
-		public string Name { get; private set; }
 	}
 
 	public static class DiagramPens
 	{
-		public static readonly StyleSetResourceId ConnectionLine = new StyleSetResourceId("ConnectionLine");
+		public static readonly StyleSetResourceId ConnectionLine = new StyleSetResourceId();
 	}
 
 	public class PenSettings
@@ -28,30 +21,24 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		public DashStyle DashStyle { get; set; }
 	}
 
-	/// <summary>The pens a shape class draws with, by resource id.</summary>
+	/// <summary>The pens a shape class draws with; nothing is painted in the stand-in, so an override is not kept.</summary>
 	public class StyleSet
 	{
-		private readonly Dictionary<StyleSetResourceId, PenSettings> pens = new Dictionary<StyleSetResourceId, PenSettings>();
-
 		public void OverridePen(StyleSetResourceId penId, PenSettings settings)
 		{
-			this.pens[penId] = settings;
 		}
 	}
 
 	/// <summary>The marker drawn at one end of a link.</summary>
 	public sealed class LinkDecorator
 	{
-		public static readonly LinkDecorator DecoratorEmptyDiamond = new LinkDecorator("EmptyDiamond");
-		public static readonly LinkDecorator DecoratorFilledDiamond = new LinkDecorator("FilledDiamond");
-		public static readonly LinkDecorator DecoratorFilledArrow = new LinkDecorator("FilledArrow");
+		public static readonly LinkDecorator DecoratorEmptyDiamond = new LinkDecorator();
+		public static readonly LinkDecorator DecoratorFilledDiamond = new LinkDecorator();
+		public static readonly LinkDecorator DecoratorFilledArrow = new LinkDecorator();
 
-		private LinkDecorator(string name)
+		private LinkDecorator()
 		{
-			this.Name = name;
 		}
-
-		public string Name { get; private set; }
 	}
 
 	public class AnchoringBehavior
@@ -110,17 +97,15 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 		public Guid DomainPropertyId { get; private set; }
 	}
 
-	/// <summary>A field placed on a shape.</summary>
+	/// <summary>A field placed on a shape (where it sits matters only to painting, so the place is not kept).</summary>
 	public abstract class Decorator
 	{
-		protected Decorator(ShapeField field, PointD offset)
+		protected Decorator(ShapeField field)
 		{
 			this.Field = field;
-			this.Offset = offset;
 		}
 
 		public ShapeField Field { get; private set; }
-		public PointD Offset { get; private set; }
 
 		/// <summary>The stand-in has no decorators hosted in other decorators.</summary>
 		public bool RequiresHost
@@ -146,12 +131,9 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 
 	public class ShapeDecorator : Decorator
 	{
-		public ShapeDecorator(ShapeField field, ShapeDecoratorPosition position, PointD offset) : base(field, offset)
+		public ShapeDecorator(ShapeField field, ShapeDecoratorPosition position, PointD offset) : base(field)
 		{
-			this.Position = position;
 		}
-
-		public ShapeDecoratorPosition Position { get; private set; }
 	}
 
 	public enum ConnectorDecoratorPosition
@@ -162,11 +144,8 @@ namespace Microsoft.VisualStudio.Modeling.Diagrams
 
 	public class ConnectorDecorator : Decorator
 	{
-		public ConnectorDecorator(ShapeField field, ConnectorDecoratorPosition position, PointD offset) : base(field, offset)
+		public ConnectorDecorator(ShapeField field, ConnectorDecoratorPosition position, PointD offset) : base(field)
 		{
-			this.Position = position;
 		}
-
-		public ConnectorDecoratorPosition Position { get; private set; }
 	}
 }

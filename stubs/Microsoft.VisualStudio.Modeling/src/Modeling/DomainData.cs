@@ -52,10 +52,7 @@ namespace Microsoft.VisualStudio.Modeling
 	/// <summary>Base of a domain model: lists its generated types, properties and roles, and creates its elements and links.</summary>
 	public abstract class DomainModel
 	{
-		protected DomainModel(Store store, Guid id) { Store = store; Id = id; }
-
-		public Store Store { get; private set; }
-		public Guid Id { get; private set; }
+		protected DomainModel(Store store, Guid id) { }
 
 		protected virtual Type[] GetGeneratedDomainModelTypes() { return Type.EmptyTypes; }
 		protected virtual DomainMemberInfo[] GetGeneratedDomainProperties() { return new DomainMemberInfo[0]; }
@@ -129,7 +126,7 @@ namespace Microsoft.VisualStudio.Modeling
 			if (element.Initializing) return;
 			DomainPropertyInfo property = element.Partition.DomainDataDirectory.GetDomainProperty(DomainPropertyId);
 			store.Notify(store.EventManagerDirectory.ElementPropertyChanged, typeof(ChangeRule), element,
-				new ElementPropertyChangedEventArgs(element, property, oldValue, newValue));
+				new ElementPropertyChangedEventArgs(element, property));
 		}
 	}
 	#endregion
@@ -280,26 +277,21 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public class DomainRoleInfo : DomainObjectInfo
 	{
-		internal DomainRoleInfo(Guid id, string name, DomainRelationshipInfo relationship, DomainRoleAttribute attribute, Type playerType)
+		internal DomainRoleInfo(Guid id, string name, DomainRelationshipInfo relationship, DomainRoleAttribute attribute)
 			: base(id, name)
 		{
-			DomainRelationship = relationship; RolePlayerType = playerType;
+			DomainRelationship = relationship;
 			IsSource = attribute == null || attribute.Order == DomainRoleOrder.SourceRole;
 			if (attribute != null)
 			{
-				Multiplicity = attribute.Multiplicity; PropagatesDelete = attribute.PropagatesDelete;
-				PropagatesCopy = attribute.PropagatesCopy; PropertyName = attribute.PropertyName;
+				PropagatesDelete = attribute.PropagatesDelete; PropagatesCopy = attribute.PropagatesCopy;
 			}
 		}
 
 		public DomainRelationshipInfo DomainRelationship { get; private set; }
-		public Type RolePlayerType { get; private set; }
 		public bool IsSource { get; private set; }
-		public Multiplicity Multiplicity { get; private set; }
 		public bool PropagatesDelete { get; private set; }
 		public bool PropagatesCopy { get; private set; }
-		/// <summary>Name of the property on the role player that lists the opposite players.</summary>
-		public string PropertyName { get; private set; }
 		public DomainRoleInfo OppositeDomainRole { get { return DomainRelationship.DomainRoles.First(r => r != this); } }
 
 		public static ModelElement GetRolePlayer(ElementLink link, Guid domainRoleId)
@@ -408,7 +400,7 @@ namespace Microsoft.VisualStudio.Modeling
 				DomainRelationshipInfo relationship = (DomainRelationshipInfo)GetDomainClass(player.RelationshipType);
 				PropertyInfo clr = player.RelationshipType.GetProperty(player.RoleName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
 				DomainRoleAttribute attribute = clr == null ? null : (DomainRoleAttribute)clr.GetCustomAttributes(typeof(DomainRoleAttribute), false).FirstOrDefault();
-				DomainRoleInfo role = new DomainRoleInfo(player.Id, player.RoleName, relationship, attribute, clr == null ? typeof(ModelElement) : clr.PropertyType);
+				DomainRoleInfo role = new DomainRoleInfo(player.Id, player.RoleName, relationship, attribute);
 				relationship.roles.Add(role);
 				roles[player.Id] = role;
 			}

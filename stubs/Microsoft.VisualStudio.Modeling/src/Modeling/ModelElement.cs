@@ -228,24 +228,12 @@ namespace Microsoft.VisualStudio.Modeling
 		private List<T> Items() { return Links().Select(l => (T)DomainRoleInfo.GetRolePlayer(l, sourceRole.OppositeDomainRole.Id)).ToList(); }
 
 		public int Count { get { return Items().Count; } }
-		public T this[int index] { get { return Items()[index]; } }
-		public bool Contains(T item) { return Items().Contains(item); }
-		public int IndexOf(T item) { return Items().IndexOf(item); }
 
 		public void Add(T item)
 		{
 			DomainRelationshipInfo relationship = sourceRole.DomainRelationship;
 			relationship.DomainModel.CreateElementLink(sourceElement.Partition, relationship.ImplementationClass,
 				new RoleAssignment[] { new RoleAssignment(sourceRole.Id, sourceElement), new RoleAssignment(sourceRole.OppositeDomainRole.Id, item) }, null);
-		}
-
-		/// <summary>Deletes the link to item (only the link: the item itself stays).</summary>
-		public bool Remove(T item)
-		{
-			ElementLink link = Links().FirstOrDefault(l => DomainRoleInfo.GetRolePlayer(l, sourceRole.OppositeDomainRole.Id) == item);
-			if (link == null) return false;
-			link.Delete(sourceRole.Id, sourceRole.OppositeDomainRole.Id);
-			return true;
 		}
 
 		/// <summary>Moves the item at oldIndex to newIndex and raises RolePlayerOrderChanged.</summary>
@@ -261,9 +249,8 @@ namespace Microsoft.VisualStudio.Modeling
 			for (int i = 0, k = 0; i < all.Count; i++)
 				if (links.Contains(all[i])) all[i] = reordered[k++];
 			sourceElement.Store.Record(() => { all.Clear(); all.AddRange(before); });
-			ModelElement counterpart = DomainRoleInfo.GetRolePlayer(link, sourceRole.OppositeDomainRole.Id);
 			sourceElement.Store.Notify(sourceElement.Store.EventManagerDirectory.RolePlayerOrderChanged, typeof(RolePlayerPositionChangeRule), link,
-				new RolePlayerOrderChangedEventArgs(link, sourceElement, sourceRole.OppositeDomainRole, counterpart, oldIndex, newIndex));
+				new RolePlayerOrderChangedEventArgs(sourceElement, sourceRole.OppositeDomainRole));
 		}
 
 		public IEnumerator<T> GetEnumerator() { return Items().GetEnumerator(); }
@@ -307,8 +294,7 @@ namespace Microsoft.VisualStudio.Modeling
 		private readonly List<ModelElement> elements = new List<ModelElement>();
 		private readonly List<ModelElement> roots = new List<ModelElement>();
 
-		public ElementGroup(Partition partition) { Partition = partition; }
-		public Partition Partition { get; private set; }
+		public ElementGroup(Partition partition) { }
 		public ReadOnlyCollection<ModelElement> RootElements { get { return roots.AsReadOnly(); } }
 		public ReadOnlyCollection<ModelElement> Elements { get { return elements.AsReadOnly(); } }
 
@@ -372,7 +358,6 @@ namespace Microsoft.VisualStudio.Modeling
 
 		internal ElementGroupPrototype(List<ProtoElementBase> protos, List<Guid> rootIds) { this.protos = protos; this.rootIds = rootIds; }
 
-		public ReadOnlyCollection<ProtoElementBase> ProtoElements { get { return protos.AsReadOnly(); } }
 		public ReadOnlyCollection<ProtoElementBase> RootProtoElements { get { return protos.Where(p => rootIds.Contains(p.ElementId)).ToList().AsReadOnly(); } }
 
 		/// <summary>Creates fresh elements (new ids) in the partition from this description; links after their players.</summary>

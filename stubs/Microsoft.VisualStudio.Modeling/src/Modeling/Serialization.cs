@@ -172,12 +172,10 @@ namespace Microsoft.VisualStudio.Modeling
 	{
 		public MonikerKey(string moniker, Guid relationshipDomainClassId, Guid targetDomainClassId, Store store)
 		{
-			MonikerString = moniker; RelationshipDomainClassId = relationshipDomainClassId; TargetDomainClassId = targetDomainClassId; Store = store;
+			MonikerString = moniker; TargetDomainClassId = targetDomainClassId;
 		}
 		public string MonikerString { get; private set; }
-		public Guid RelationshipDomainClassId { get; private set; }
 		public Guid TargetDomainClassId { get; private set; }
-		public Store Store { get; private set; }
 	}
 
 	/// <summary>A reference read from a file that a link role waits on until the resolver binds it.</summary>
@@ -232,7 +230,7 @@ namespace Microsoft.VisualStudio.Modeling
 		public void ResolveMonikers(SerializationContext context)
 		{
 			SerializationResult result = context != null ? context.Result : null;
-			Dictionary<string, ModelElement> names = new Dictionary<string, ModelElement>(StringComparer.CurrentCulture);
+			Dictionary<string, ModelElement> names = new Dictionary<string, ModelElement>(StringComparer.Ordinal);
 			foreach (ModelElement element in store.elements)
 			{
 				if (!CanBeMonikerized(element.GetDomainClass())) continue;

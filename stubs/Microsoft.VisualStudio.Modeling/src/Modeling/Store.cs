@@ -17,11 +17,10 @@ namespace Microsoft.VisualStudio.Modeling
 		internal readonly List<Moniker> pendingMonikers = new List<Moniker>();
 		internal readonly List<Action> undoLog = new List<Action>();
 		internal bool undoing;
-		private readonly IServiceProvider serviceProvider;
 
+		/// <summary>The stand-in asks the host for no services, so the provider is not kept.</summary>
 		public Store(IServiceProvider serviceProvider)
 		{
-			this.serviceProvider = serviceProvider;
 			DomainDataDirectory = new DomainDataDirectory(this);
 			DefaultPartition = new Partition(this);
 			TransactionManager = new TransactionManager(this);
@@ -38,8 +37,6 @@ namespace Microsoft.VisualStudio.Modeling
 		public EventManagerDirectory EventManagerDirectory { get; private set; }
 		public RuleManager RuleManager { get; private set; }
 		public DomainDataDirectory DomainDataDirectory { get; private set; }
-		public ReadOnlyCollection<DomainModel> DomainModels { get { return domainModels.AsReadOnly(); } }
-		public IServiceProvider ServiceProvider { get { return serviceProvider; } }
 
 		/// <summary>Creates one instance of each domain model type (ctor taking the store) and registers its classes, properties, roles and rules.</summary>
 		public void LoadDomainModels(params Type[] domainModelTypes)
@@ -98,7 +95,6 @@ namespace Microsoft.VisualStudio.Modeling
 		private readonly Store store;
 		internal ElementDirectory(Store store) { this.store = store; }
 		public ReadOnlyCollection<ModelElement> AllElements { get { return new List<ModelElement>(store.elements).AsReadOnly(); } }
-		public ModelElement FindElement(Guid id) { return store.elements.FirstOrDefault(e => e.Id == id); }
 	}
 
 	/// <summary>Creates elements by domain class id through the domain model that owns the class.</summary>
@@ -125,11 +121,10 @@ namespace Microsoft.VisualStudio.Modeling
 		internal TransactionManager(Store store) { this.store = store; }
 
 		public bool InTransaction { get { return open.Count > 0; } }
-		public Transaction CurrentTransaction { get { return open.Count > 0 ? open[open.Count - 1] : null; } }
 
 		public Transaction BeginTransaction(string name)
 		{
-			Transaction transaction = new Transaction(store, name, store.undoLog.Count, store.RuleManager.pending.Count);
+			Transaction transaction = new Transaction(store, store.undoLog.Count, store.RuleManager.pending.Count);
 			open.Add(transaction);
 			return transaction;
 		}
@@ -141,12 +136,11 @@ namespace Microsoft.VisualStudio.Modeling
 		private readonly Store store;
 		private readonly int logStart;
 		private readonly int pendingStart;
-		internal Transaction(Store store, string name, int logStart, int pendingStart)
+		internal Transaction(Store store, int logStart, int pendingStart)
 		{
-			this.store = store; Name = name; this.logStart = logStart; this.pendingStart = pendingStart; IsActive = true;
+			this.store = store; this.logStart = logStart; this.pendingStart = pendingStart; IsActive = true;
 		}
 
-		public string Name { get; private set; }
 		public bool IsActive { get; private set; }
 
 		public void Commit()
@@ -233,14 +227,12 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public class ElementPropertyChangedEventArgs : ModelElementEventArgs
 	{
-		public ElementPropertyChangedEventArgs(ModelElement element, DomainPropertyInfo domainProperty, object oldValue, object newValue)
+		public ElementPropertyChangedEventArgs(ModelElement element, DomainPropertyInfo domainProperty)
 			: base(element)
 		{
-			DomainProperty = domainProperty; OldValue = oldValue; NewValue = newValue;
+			DomainProperty = domainProperty;
 		}
 		public DomainPropertyInfo DomainProperty { get; private set; }
-		public object OldValue { get; private set; }
-		public object NewValue { get; private set; }
 	}
 
 	public class RolePlayerChangedEventArgs : EventArgs
@@ -257,17 +249,12 @@ namespace Microsoft.VisualStudio.Modeling
 
 	public class RolePlayerOrderChangedEventArgs : EventArgs
 	{
-		public RolePlayerOrderChangedEventArgs(ElementLink link, ModelElement sourceElement, DomainRoleInfo counterpartDomainRole, ModelElement counterpartRolePlayer, int oldOrdinal, int newOrdinal)
+		public RolePlayerOrderChangedEventArgs(ModelElement sourceElement, DomainRoleInfo counterpartDomainRole)
 		{
-			ElementLink = link; SourceElement = sourceElement; CounterpartDomainRole = counterpartDomainRole;
-			CounterpartRolePlayer = counterpartRolePlayer; OldOrdinal = oldOrdinal; NewOrdinal = newOrdinal;
+			SourceElement = sourceElement; CounterpartDomainRole = counterpartDomainRole;
 		}
-		public ElementLink ElementLink { get; private set; }
 		public ModelElement SourceElement { get; private set; }
 		public DomainRoleInfo CounterpartDomainRole { get; private set; }
-		public ModelElement CounterpartRolePlayer { get; private set; }
-		public int OldOrdinal { get; private set; }
-		public int NewOrdinal { get; private set; }
 	}
 	#endregion
 
