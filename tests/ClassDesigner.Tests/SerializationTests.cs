@@ -29,6 +29,7 @@ namespace ClassDesigner.Tests
 				model.Interfaces.Add(order);
 				customer.Properties.Add(new ModelProperty(store) { Name = "CustomerID", ColumnType = ZenbeVelType.Int32, KeyType = KeyType.PrimaryKey });
 				customer.Properties.Add(new ModelProperty(store) { Name = "Name", CharLength = 40, UseNullables = false });
+				customer.Properties.Add(new ModelProperty(store) { Name = "Rank", ColumnType = ZenbeVelType.Int32, DefaultValue = "0" });
 				order.Properties.Add(new ModelProperty(store) { Name = "OrderID", ColumnType = ZenbeVelType.Int32, KeyType = KeyType.PrimaryKey });
 				order.Properties.Add(new ModelProperty(store) { Name = "CustomerID", ColumnType = ZenbeVelType.Int32, KeyType = KeyType.RelationKey, RelationKey = "Customer" });
 				new OneToOneRelation(customer, order).TargetQuery = QueryType.PkReverseQuery;
@@ -70,7 +71,7 @@ namespace ClassDesigner.Tests
 			ModelInterface customer = loaded.Interfaces.Single(i => i.Name == "Customer");
 			ModelInterface order = loaded.Interfaces.Single(i => i.Name == "Order");
 			Assert.True(order.ReadOnly);
-			Assert.Equal(new[] { "CustomerID", "Name" }, customer.Properties.Select(p => p.Name));
+			Assert.Equal(new[] { "CustomerID", "Name", "Rank" }, customer.Properties.Select(p => p.Name));
 			Assert.False(customer.Properties.ElementAt(1).UseNullables);
 			Assert.Equal(QueryType.PkReverseQuery, OneToOneRelation.GetLinksToOneToOneTarget(customer).Single().TargetQuery);
 			Assert.Same(order, OneToOneRelation.GetLinksToOneToOneTarget(customer).Single().Target);
@@ -120,8 +121,8 @@ namespace ClassDesigner.Tests
 		}
 
 		[Theory]
-		[InlineData(CodeLanguage.CSharp, "public interface Customer : Entity", "Order[] Orders", "[FkQuery(", "[ManyToManyQuery(", "[PkReverseQuery(", "[FriendKey(typeof(Customer))]")]
-		[InlineData(CodeLanguage.VB, "Public Interface Customer", "Property Orders() As Order()", "<FkQuery(", "<ManyToManyQuery(", "<PkReverseQuery(", "FriendKey(GetType(Customer))>")]
+		[InlineData(CodeLanguage.CSharp, "public interface Customer : Entity", "Order[] Orders", "[FkQuery(", "[ManyToManyQuery(", "[PkReverseQuery(", "[FriendKey(typeof(Customer))]", "[SqlType(\"Int32\", DefaultValue=\"0\")]")]
+		[InlineData(CodeLanguage.VB, "Public Interface Customer", "Property Orders() As Order()", "<FkQuery(", "<ManyToManyQuery(", "<PkReverseQuery(", "FriendKey(GetType(Customer))>", "<SqlType(\"Int32\", DefaultValue:=\"0\")>")]
 		public void GeneratedCodeHoldsInterfacesPropertiesAndRelations(CodeLanguage language, params string[] expected)
 		{
 			string code = new CodeGenerationHelper(NewModel(language), "Shop").Generate();

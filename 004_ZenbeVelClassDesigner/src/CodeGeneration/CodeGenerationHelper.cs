@@ -151,11 +151,11 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                 memberProperty.CustomAttributes.Add(catdnteXT);
             }
             // The default value is emitted as a named DefaultValue argument, alongside the column
-            // type as a positional argument.
+            // type's name as a positional argument.
             if (!string.IsNullOrEmpty(property.DefaultValue))
             {
                 CodeAttributeDeclaration cat = new CodeAttributeDeclaration("SqlType");
-                cat.Arguments.Add(GetPrimitiveAttributeArgument(property.ColumnType));
+                cat.Arguments.Add(GetPrimitiveAttributeArgument(property.ColumnType.ToString()));
                 cat.Arguments.Add(GetNamedAttributeArgument("DefaultValue", property.DefaultValue));
                 memberProperty.CustomAttributes.Add(cat);
             }
