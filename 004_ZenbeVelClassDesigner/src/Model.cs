@@ -225,6 +225,67 @@ namespace ZenbeVel.ClassDesigner
 			}
 		}
 		#endregion
+
+		#region Merge
+		/// <summary>
+		/// Can merge element.
+		/// </summary>
+		/// <param name="rootElement">Element to be merged with the current element.</param>
+		/// <param name="elementGroupPrototype">Element group prototype of the current element.</param>
+		/// <returns>True if the element passed in is a ModelInterface, else result of base.CanMerge</returns>
+		protected override bool CanMerge(ProtoElementBase rootElement, ElementGroupPrototype elementGroupPrototype)
+		{
+			if (elementGroupPrototype == null) throw new System.ArgumentNullException("elementGroupPrototype");
+			if (rootElement != null)
+			{
+				DomainClassInfo rootClassInfo = Partition.DomainDataDirectory.GetDomainClass(rootElement.DomainClassId);
+				if (rootClassInfo.IsDerivedFrom(ModelInterface.DomainClassId))
+				{
+					return true;
+				}
+			}
+			return base.CanMerge(rootElement, elementGroupPrototype);
+		}
+
+		/// <summary>
+		/// Merges the element with given model element.
+		/// </summary>
+		/// <param name="sourceElement">Model element to be merged with the current element.</param>
+		/// <param name="elementGroup">Element group prototype of the current element.</param>
+		protected override void MergeRelate(ModelElement sourceElement, ElementGroup elementGroup)
+		{
+			if (sourceElement == null) throw new System.ArgumentNullException("sourceElement");
+			ModelInterface modelInterface = sourceElement as ModelInterface;
+			if (modelInterface != null)
+			{
+				Interfaces.Add(modelInterface);
+			}
+			else
+			{
+				base.MergeRelate(sourceElement, elementGroup);
+			}
+		}
+
+		/// <summary>
+		/// Disconnect the element from the given model element.
+		/// </summary>
+		/// <param name="sourceElement">Model element to be disconnected from current model element.</param>
+		protected override void MergeDisconnect(ModelElement sourceElement)
+		{
+			if (sourceElement == null) throw new System.ArgumentNullException("sourceElement");
+			ModelInterface targetInterface = sourceElement as ModelInterface;
+			if (targetInterface != null)
+			{
+				foreach (ModelHasInterface link in ModelHasInterface.GetLinks(this, targetInterface))
+				{
+					// The role ids keep the deletion to the link: the model and the interface remain.
+					link.Delete(new System.Guid[] { ModelHasInterface.ModelDomainRoleId, ModelHasInterface.ModelInterfaceDomainRoleId });
+				}
+				return;
+			}
+			base.MergeDisconnect(sourceElement);
+		}
+		#endregion
 	}
 	#endregion
 }

@@ -102,6 +102,9 @@ namespace ClassDesigner.Tests
 			// Only the interface tool carries a prototype: a new ModelInterface, kept though its store rolled back.
 			Assert.Equal(ModelInterface.DomainClassId, items[0].Prototype.RootProtoElements.Single().DomainClassId);
 			Assert.True(items.Skip(1).All(i => i.Prototype == null));
+			// Dropped on the diagram, the interface tool's prototype joins the model and gets its shape.
+			Assert.True(Edit(() => model.MergeElementGroupPrototype(items[0].Prototype)));
+			Assert.NotNull(ShapeOf<InterfaceShape>(model.Interfaces.Single()));
 		}
 
 		[Fact]
