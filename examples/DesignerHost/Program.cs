@@ -21,7 +21,7 @@ internal static class Program
 		Model model = ZenbeVelClassDesignerSerializationHelper.Instance.LoadModelAndDiagram(result, store.DefaultPartition, args[0], args[0] + ".diagram", null, out diagram);
 		foreach (SerializationMessage message in result)
 			Console.WriteLine(message);
-		if (model == null)
+		if (model == null || result.Failed)
 			return 1;
 
 		Console.WriteLine(new CodeGenerationHelper(model, model.OutputNamespace).Generate());
