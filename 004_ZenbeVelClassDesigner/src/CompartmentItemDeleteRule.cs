@@ -11,7 +11,7 @@ namespace ZenbeVel.ClassDesigner
     /// DeleteRule that will update the Properties compartment on the InterfaceShape if any of the
     /// InterfaceHasProperty links are deleted.
     /// </summary>
-    [RuleOn(typeof(InterfaceHasProperty), FireTime=TimeToFire.Inline, InitiallyDisabled=true)]
+    [RuleOn(typeof(InterfaceHasProperty), FireTime=TimeToFire.TopLevelCommit, InitiallyDisabled=true)]
 	internal sealed class CompartmentItemDeleteRule : DeleteRule
 	{
 		/// <summary>

@@ -200,6 +200,12 @@ namespace ClassDesigner.Tests
 			Assert.Equal(new[] { "Email", "Id", "FullName" }, PropertiesCompartment(order));
 			Edit(() => order.Properties.ElementAt(1).Delete());
 			Assert.Equal(new[] { "Email", "FullName" }, PropertiesCompartment(order));
+			using (Transaction t = store.TransactionManager.BeginTransaction("Delete"))
+			{
+				order.Properties.First().Delete();
+				t.Rollback();
+			}
+			Assert.Equal(new[] { "Email", "FullName" }, PropertiesCompartment(order));
 
 			// A property moved to another interface leaves one compartment and joins the other.
 			ModelInterface customer = AddInterface("Customer");
