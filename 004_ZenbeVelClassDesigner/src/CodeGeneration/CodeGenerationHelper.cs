@@ -76,7 +76,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
             if (!string.IsNullOrEmpty(cls.Comment))
                 ctd.Comments.AddRange(GetSummaryComment(cls.Comment));
 
-            GetZenbeVelDesignerAttribute(ctd, cls);
+            AddZenbeVelDesignerAttributes(ctd, cls);
             // Store CodeTypeDeclaration and Class name for later.
             _classDeclarations.Add(cls, ctd);
             _generatedClassNames.Add(cls.Name);
@@ -124,31 +124,31 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                 case KeyType.RelationKey:
                     // The attribute name is the enum member name, "RelationKey", and its argument
                     // is typeof of the RelationKey text.
-                    CodeAttributeDeclaration catdrkey = new CodeAttributeDeclaration(KeyType.RelationKey.ToString());
-                    catdrkey.Arguments.Add(GetPrimitiveTypeAttributeArgument(property.RelationKey));
-                    memberProperty.CustomAttributes.Add(catdrkey);
+                    CodeAttributeDeclaration relationKeyAttribute = new CodeAttributeDeclaration(KeyType.RelationKey.ToString());
+                    relationKeyAttribute.Arguments.Add(GetPrimitiveTypeAttributeArgument(property.RelationKey));
+                    memberProperty.CustomAttributes.Add(relationKeyAttribute);
                     break;
                 case KeyType.FriendKey:
-                    CodeAttributeDeclaration catdfriendkey = new CodeAttributeDeclaration("FriendKey");
-                    catdfriendkey.Arguments.Add(GetPrimitiveTypeAttributeArgument(property.RelationKey));
-                    memberProperty.CustomAttributes.Add(catdfriendkey);
+                    CodeAttributeDeclaration friendKeyAttribute = new CodeAttributeDeclaration("FriendKey");
+                    friendKeyAttribute.Arguments.Add(GetPrimitiveTypeAttributeArgument(property.RelationKey));
+                    memberProperty.CustomAttributes.Add(friendKeyAttribute);
                     break;
             }
             // ntext has no CLR type of its own and is emitted as string, so this attribute is what
             // keeps the column kind.
             if (property.ColumnType == ZenbeVelType.ntext)
             {
-                CodeAttributeDeclaration catdnteXT = new CodeAttributeDeclaration(
+                CodeAttributeDeclaration ntextSqlTypeAttribute = new CodeAttributeDeclaration(
                     "SqlType", GetPrimitiveAttributeArgument(ZenbeVelType.ntext.ToString()));
-                memberProperty.CustomAttributes.Add(catdnteXT);
+                memberProperty.CustomAttributes.Add(ntextSqlTypeAttribute);
             }
             // The length goes into the SQL type text. A CharLength of 50 gives
             // SqlType("nvarchar(50)").
             if (property.ColumnType == ZenbeVelType.nvarchar)
             {
-                CodeAttributeDeclaration catdnteXT = new CodeAttributeDeclaration(
+                CodeAttributeDeclaration nvarcharSqlTypeAttribute = new CodeAttributeDeclaration(
                     "SqlType", GetPrimitiveAttributeArgument("nvarchar("+property.CharLength.ToString()+")"));
-                memberProperty.CustomAttributes.Add(catdnteXT);
+                memberProperty.CustomAttributes.Add(nvarcharSqlTypeAttribute);
             }
             // The default value is emitted as a named DefaultValue argument, alongside the column
             // type's name as a positional argument.
@@ -338,7 +338,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                 CodeMemberField memberField = GetMemberField(pluralName, targetCodePropertyType, Accessor.Private);
                 CodeMemberProperty memberProperty = GetMemberProperty(memberField, pluralName, targetCodePropertyType, true, true);
                 
-                GetHasManyAttribute(memberProperty, relationship);
+                AddHasManyAttribute(memberProperty, relationship);
 
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
@@ -356,14 +356,14 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
             if (relationship.TargetQuery != QueryType.None)
             {
                 CodeTypeDeclaration ctdTarget = GenerateInterface(relationship.Target, nameSpace);
-                string pluralName = ctdTarget.Name;
+                string propertyName = ctdTarget.Name;
                 // Without an explicit target property name, the property is named after the target
                 // interface, in the singular.
                 if (!string.IsNullOrEmpty(relationship.TargetPropertyName))
-                    pluralName = relationship.TargetPropertyName;
-                CodeMemberField memberField = GetMemberField(pluralName, ctdTarget.Name, Accessor.Private);
-                CodeMemberProperty memberProperty = GetMemberProperty(memberField, pluralName, ctdTarget.Name, true, true);
-                GetBelongsToAttribute(memberProperty, relationship);
+                    propertyName = relationship.TargetPropertyName;
+                CodeMemberField memberField = GetMemberField(propertyName, ctdTarget.Name, Accessor.Private);
+                CodeMemberProperty memberProperty = GetMemberProperty(memberField, propertyName, ctdTarget.Name, true, true);
+                AddBelongsToAttribute(memberProperty, relationship);
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
             }
@@ -385,7 +385,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                 // The property name is pluralised, while the field keeps the singular type name.
                 // Only the property reaches the output.
                 CodeMemberProperty memberProperty = GetMemberProperty(memberField, Common.GetPlural(ctdTarget.Name.Trim()), memberFieldType, true, true);
-                GetHasAndBelongsToAttribute(memberProperty, relationship, true);
+                AddHasAndBelongsToAttribute(memberProperty, relationship, true);
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
             }
@@ -398,7 +398,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                 string memberFieldType = ctdSource.Name.Trim() + "[]";
                 CodeMemberField memberField = GetMemberField(ctdSource.Name, memberFieldType, Accessor.Private);
                 CodeMemberProperty memberProperty = GetMemberProperty(memberField, Common.GetPlural(ctdSource.Name), memberFieldType, true, true);
-                GetHasAndBelongsToAttribute(memberProperty, relationship, false);
+                AddHasAndBelongsToAttribute(memberProperty, relationship, false);
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
             }
@@ -421,7 +421,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
 
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
-                GetOneToOneAttribute(memberProperty, relationship, true);
+                AddOneToOneAttribute(memberProperty, relationship, true);
             }
         }
 
@@ -441,7 +441,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
 
                 // Add the property to the current type.
                 classDeclaration.Members.Add(memberProperty);
-                GetOneToOneAttribute(memberProperty, relationship, false);
+                AddOneToOneAttribute(memberProperty, relationship, false);
 
                 // With a reverse primary key query on the target side, every primary key property
                 // of this interface is also marked FriendKey(typeof(Source)). Matching is by
@@ -453,10 +453,10 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                     {
                         if (property.KeyType == KeyType.PrimaryKey)
                         {
-                            CodeMemberField memberField01 = GetMemberOfProperty(property, property.Access);
-                            if (memberField01 != null)
+                            CodeMemberField keyField = GetMemberOfProperty(property, property.Access);
+                            if (keyField != null)
                             {
-                                CodeMemberProperty memberProperty01 = GetZenbeVelDesignerMemberProperty(memberField01, property);
+                                CodeMemberProperty keyProperty = GetZenbeVelDesignerMemberProperty(keyField, property);
                                 
                                 // The loop casts every member to CodeMemberProperty, so it relies
                                 // on these interfaces holding only properties. Adding any other
@@ -465,9 +465,9 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
                                 {
                                     if (mem.Name == property.Name)
                                     {
-                                        CodeAttributeDeclaration catdrkey = new CodeAttributeDeclaration("FriendKey");
-                                        catdrkey.Arguments.Add(GetPrimitiveTypeAttributeArgument(relationship.Source.Name));
-                                        mem.CustomAttributes.Add(catdrkey);
+                                        CodeAttributeDeclaration friendKeyAttribute = new CodeAttributeDeclaration("FriendKey");
+                                        friendKeyAttribute.Arguments.Add(GetPrimitiveTypeAttributeArgument(relationship.Source.Name));
+                                        mem.CustomAttributes.Add(friendKeyAttribute);
                                     }
                                 }
                             }
@@ -519,7 +519,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
             return new CodeAttributeArgument(name, new CodeTypeOfExpression(type));
         }
 
-        private void GetZenbeVelDesignerAttribute(CodeTypeDeclaration classDeclaration, ModelInterface modelInterface)
+        private void AddZenbeVelDesignerAttributes(CodeTypeDeclaration classDeclaration, ModelInterface modelInterface)
         {
             CodeAttributeDeclaration cat;
 
@@ -606,11 +606,10 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
 
         private CodeAttributeDeclaration GetPrimaryKeyAttribute(ModelProperty property)
         {
-            CodeAttributeDeclaration cat = new CodeAttributeDeclaration("PrimaryKey");
-            return cat;
+            return new CodeAttributeDeclaration("PrimaryKey");
         }
 
-        private void GetHasManyAttribute(CodeMemberProperty memberProperty, ManyToOneRelation relation)
+        private void AddHasManyAttribute(CodeMemberProperty memberProperty, ManyToOneRelation relation)
         {
             // The caller has just run GenerateInterface for the source, so the source is cached by
             // the time this check runs.
@@ -657,7 +656,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
             }
         }
 
-        private void GetBelongsToAttribute(CodeMemberProperty memberProperty, ManyToOneRelation relation)
+        private void AddBelongsToAttribute(CodeMemberProperty memberProperty, ManyToOneRelation relation)
         {
             if (!_classDeclarations.ContainsKey(relation.Target))
                 throw new ArgumentException("Cannot create BelongsTo attribute. Cannot find code type declaration for target class.");
@@ -698,7 +697,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
         /// When useSource is true (from the targets side), the Target declaration is looked up but
         /// the relation's Source settings are read. False does the reverse.
         /// </summary>
-        private void GetHasAndBelongsToAttribute(CodeMemberProperty memberProperty, ManyToManyRelation relation, bool useSource)
+        private void AddHasAndBelongsToAttribute(CodeMemberProperty memberProperty, ManyToManyRelation relation, bool useSource)
         {
             CodeTypeDeclaration ctd;
             if (useSource)
@@ -774,7 +773,7 @@ namespace ZenbeVel.ClassDesigner.CodeGeneration
             }
         }
 
-        private void GetOneToOneAttribute(CodeMemberProperty memberProperty, OneToOneRelation relation, bool useSource)
+        private void AddOneToOneAttribute(CodeMemberProperty memberProperty, OneToOneRelation relation, bool useSource)
         {
             CodeTypeDeclaration ctd;
             if (useSource)
