@@ -175,8 +175,8 @@ namespace ZenbeVel.ClassDesigner
 		/// </remarks>
 		protected virtual void ReadPropertiesFromAttributes(SerializationContext serializationContext, ModelElement element, XmlReader reader)
 		{
-			ManyToManyRelation other = element as ManyToManyRelation; 
-			Debug.Assert(other != null, "Expecting an instance of ManyToManyRelation");
+			ManyToManyRelation relInstance = element as ManyToManyRelation; 
+			Debug.Assert(relInstance != null, "Expecting an instance of ManyToManyRelation");
 			
 			if (!serializationContext.Result.Failed)
 			{
@@ -188,7 +188,7 @@ namespace ZenbeVel.ClassDesigner
 					QueryType sourceQueryValue;
 					if (SerializationUtilities.TryGetValue<QueryType>(SerializationUtilities.UnescapeXmlString(sourceQueryString), out sourceQueryValue))
 					{
-						other.SourceQuery = sourceQueryValue;
+						relInstance.SourceQuery = sourceQueryValue;
 					}
 					else
 					{
@@ -207,7 +207,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceRelationKeyValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceRelationKeyString), out sourceRelationKeyValue))
 					{
-						other.SourceRelationKey = sourceRelationKeyValue;
+						relInstance.SourceRelationKey = sourceRelationKeyValue;
 					}
 					else
 					{
@@ -226,7 +226,7 @@ namespace ZenbeVel.ClassDesigner
 					bool sourceLazyLoadValue;
 					if (SerializationUtilities.TryGetValue<bool>(SerializationUtilities.UnescapeXmlString(sourceLazyLoadString), out sourceLazyLoadValue))
 					{
-						other.SourceLazyLoad = sourceLazyLoadValue;
+						relInstance.SourceLazyLoad = sourceLazyLoadValue;
 					}
 					else
 					{
@@ -243,7 +243,7 @@ namespace ZenbeVel.ClassDesigner
 					QueryType targetQueryValue;
 					if (SerializationUtilities.TryGetValue<QueryType>(SerializationUtilities.UnescapeXmlString(targetQueryString), out targetQueryValue))
 					{
-						other.TargetQuery = targetQueryValue;
+						relInstance.TargetQuery = targetQueryValue;
 					}
 					else
 					{
@@ -260,7 +260,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetRelationKeyValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetRelationKeyString), out targetRelationKeyValue))
 					{
-						other.TargetRelationKey = targetRelationKeyValue;
+						relInstance.TargetRelationKey = targetRelationKeyValue;
 					}
 					else
 					{
@@ -277,7 +277,7 @@ namespace ZenbeVel.ClassDesigner
 					bool targetLazyLoadValue;
 					if (SerializationUtilities.TryGetValue<bool>(SerializationUtilities.UnescapeXmlString(targetLazyLoadString), out targetLazyLoadValue))
 					{
-						other.TargetLazyLoad = targetLazyLoadValue;
+						relInstance.TargetLazyLoad = targetLazyLoadValue;
 					}
 					else
 					{
@@ -294,7 +294,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceCustomWhereValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceCustomWhereString), out sourceCustomWhereValue))
 					{
-						other.SourceCustomWhere = sourceCustomWhereValue;
+						relInstance.SourceCustomWhere = sourceCustomWhereValue;
 					}
 					else
 					{
@@ -311,7 +311,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceCustomRelationTypeValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceCustomRelationTypeString), out sourceCustomRelationTypeValue))
 					{
-						other.SourceCustomRelationType = sourceCustomRelationTypeValue;
+						relInstance.SourceCustomRelationType = sourceCustomRelationTypeValue;
 					}
 					else
 					{
@@ -328,7 +328,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetCustomWhereValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetCustomWhereString), out targetCustomWhereValue))
 					{
-						other.TargetCustomWhere = targetCustomWhereValue;
+						relInstance.TargetCustomWhere = targetCustomWhereValue;
 					}
 					else
 					{
@@ -345,7 +345,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetCustomRelationTypeValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetCustomRelationTypeString), out targetCustomRelationTypeValue))
 					{
-						other.TargetCustomRelationType = targetCustomRelationTypeValue;
+						relInstance.TargetCustomRelationType = targetCustomRelationTypeValue;
 					}
 					else
 					{
@@ -362,7 +362,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceCustomOrderByValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceCustomOrderByString), out sourceCustomOrderByValue))
 					{
-						other.SourceCustomOrderBy = sourceCustomOrderByValue;
+						relInstance.SourceCustomOrderBy = sourceCustomOrderByValue;
 					}
 					else
 					{
@@ -379,7 +379,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetCustomOrderByValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetCustomOrderByString), out targetCustomOrderByValue))
 					{
-						other.TargetCustomOrderBy = targetCustomOrderByValue;
+						relInstance.TargetCustomOrderBy = targetCustomOrderByValue;
 					}
 					else
 					{
@@ -396,7 +396,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceWhereValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceWhereString), out sourceWhereValue))
 					{
-						other.SourceWhere = sourceWhereValue;
+						relInstance.SourceWhere = sourceWhereValue;
 					}
 					else
 					{
@@ -413,7 +413,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetWhereValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetWhereString), out targetWhereValue))
 					{
-						other.TargetWhere = targetWhereValue;
+						relInstance.TargetWhere = targetWhereValue;
 					}
 					else
 					{
@@ -430,7 +430,7 @@ namespace ZenbeVel.ClassDesigner
 					string sourceCustomPropertyValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(sourceCustomPropertyString), out sourceCustomPropertyValue))
 					{
-						other.SourceCustomProperty = sourceCustomPropertyValue;
+						relInstance.SourceCustomProperty = sourceCustomPropertyValue;
 					}
 					else
 					{
@@ -447,7 +447,7 @@ namespace ZenbeVel.ClassDesigner
 					string targetCustomPropertyValue;
 					if (SerializationUtilities.TryGetValue<string>(SerializationUtilities.UnescapeXmlString(targetCustomPropertyString), out targetCustomPropertyValue))
 					{
-						other.TargetCustomProperty = targetCustomPropertyValue;
+						relInstance.TargetCustomProperty = targetCustomPropertyValue;
 					}
 					else
 					{
@@ -466,7 +466,7 @@ namespace ZenbeVel.ClassDesigner
 					bool sourceIsSerializationValue;
 					if (SerializationUtilities.TryGetValue<bool>(SerializationUtilities.UnescapeXmlString(sourceIsSerializationString), out sourceIsSerializationValue))
 					{
-						other.SourceIsSerialization = sourceIsSerializationValue;
+						relInstance.SourceIsSerialization = sourceIsSerializationValue;
 					}
 					else
 					{
@@ -483,7 +483,7 @@ namespace ZenbeVel.ClassDesigner
 					bool targetIsSerializationValue;
 					if (SerializationUtilities.TryGetValue<bool>(SerializationUtilities.UnescapeXmlString(targetIsSerializationString), out targetIsSerializationValue))
 					{
-						other.TargetIsSerialization = targetIsSerializationValue;
+						relInstance.TargetIsSerialization = targetIsSerializationValue;
 					}
 					else
 					{
@@ -878,11 +878,11 @@ namespace ZenbeVel.ClassDesigner
 		/// <param name="writer">XML writer to write serialized data to.</param>
 		protected virtual void WritePropertiesAsAttributes(SerializationContext serializationContext, ModelElement element, XmlWriter writer)
 		{
-			ManyToManyRelation other = element as ManyToManyRelation; 
-			Debug.Assert(other != null, "Expecting an instance of ManyToManyRelation");
+			ManyToManyRelation relInstance = element as ManyToManyRelation; 
+			Debug.Assert(relInstance != null, "Expecting an instance of ManyToManyRelation");
 			if (!serializationContext.Result.Failed)
 			{
-				QueryType sourceQueryValue = other.SourceQuery;
+				QueryType sourceQueryValue = relInstance.SourceQuery;
 				string sourceQueryString = SerializationUtilities.GetString<QueryType>(serializationContext, sourceQueryValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -896,7 +896,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceRelationKeyValue = other.SourceRelationKey;
+				string sourceRelationKeyValue = relInstance.SourceRelationKey;
 				if (!serializationContext.Result.Failed)
 				{
 					// String settings are written raw. The writer escapes them, and the reader
@@ -906,7 +906,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				bool sourceLazyLoadValue = other.SourceLazyLoad;
+				bool sourceLazyLoadValue = relInstance.SourceLazyLoad;
 				string sourceLazyLoadString = SerializationUtilities.GetString<bool>(serializationContext, sourceLazyLoadValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -919,7 +919,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				QueryType targetQueryValue = other.TargetQuery;
+				QueryType targetQueryValue = relInstance.TargetQuery;
 				string targetQueryString = SerializationUtilities.GetString<QueryType>(serializationContext, targetQueryValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -931,7 +931,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetRelationKeyValue = other.TargetRelationKey;
+				string targetRelationKeyValue = relInstance.TargetRelationKey;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetRelationKeyValue)) writer.WriteAttributeString("targetRelationKey", targetRelationKeyValue); 
@@ -939,7 +939,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				bool targetLazyLoadValue = other.TargetLazyLoad;
+				bool targetLazyLoadValue = relInstance.TargetLazyLoad;
 				string targetLazyLoadString = SerializationUtilities.GetString<bool>(serializationContext, targetLazyLoadValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -951,7 +951,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomWhereValue = other.SourceCustomWhere;
+				string sourceCustomWhereValue = relInstance.SourceCustomWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(sourceCustomWhereValue)) writer.WriteAttributeString("sourceCustomWhere", sourceCustomWhereValue); 
@@ -959,7 +959,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomRelationTypeValue = other.SourceCustomRelationType;
+				string sourceCustomRelationTypeValue = relInstance.SourceCustomRelationType;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(sourceCustomRelationTypeValue)) writer.WriteAttributeString("sourceCustomRelationType", sourceCustomRelationTypeValue); 
@@ -967,7 +967,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetCustomWhereValue = other.TargetCustomWhere;
+				string targetCustomWhereValue = relInstance.TargetCustomWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetCustomWhereValue)) writer.WriteAttributeString("targetCustomWhere", targetCustomWhereValue); 
@@ -975,7 +975,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetCustomRelationTypeValue = other.TargetCustomRelationType;
+				string targetCustomRelationTypeValue = relInstance.TargetCustomRelationType;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetCustomRelationTypeValue)) writer.WriteAttributeString("targetCustomRelationType", targetCustomRelationTypeValue); 
@@ -983,7 +983,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomOrderByValue = other.SourceCustomOrderBy;
+				string sourceCustomOrderByValue = relInstance.SourceCustomOrderBy;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(sourceCustomOrderByValue)) writer.WriteAttributeString("sourceCustomOrderBy", sourceCustomOrderByValue); 
@@ -991,7 +991,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetCustomOrderByValue = other.TargetCustomOrderBy;
+				string targetCustomOrderByValue = relInstance.TargetCustomOrderBy;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetCustomOrderByValue)) writer.WriteAttributeString("targetCustomOrderBy", targetCustomOrderByValue); 
@@ -999,7 +999,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceWhereValue = other.SourceWhere;
+				string sourceWhereValue = relInstance.SourceWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(sourceWhereValue)) writer.WriteAttributeString("sourceWhere", sourceWhereValue); 
@@ -1007,7 +1007,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetWhereValue = other.TargetWhere;
+				string targetWhereValue = relInstance.TargetWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetWhereValue)) writer.WriteAttributeString("targetWhere", targetWhereValue); 
@@ -1015,7 +1015,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomPropertyValue = other.SourceCustomProperty;
+				string sourceCustomPropertyValue = relInstance.SourceCustomProperty;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(sourceCustomPropertyValue)) writer.WriteAttributeString("sourceCustomProperty", sourceCustomPropertyValue); 
@@ -1023,7 +1023,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				string targetCustomPropertyValue = other.TargetCustomProperty;
+				string targetCustomPropertyValue = relInstance.TargetCustomProperty;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!String.IsNullOrEmpty(targetCustomPropertyValue)) writer.WriteAttributeString("targetCustomProperty", targetCustomPropertyValue); 
@@ -1031,7 +1031,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				bool sourceIsSerializationValue = other.SourceIsSerialization;
+				bool sourceIsSerializationValue = relInstance.SourceIsSerialization;
 				string sourceIsSerializationString = SerializationUtilities.GetString<bool>(serializationContext, sourceIsSerializationValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -1043,7 +1043,7 @@ namespace ZenbeVel.ClassDesigner
 			}
 			if (!serializationContext.Result.Failed)
 			{
-				bool targetIsSerializationValue = other.TargetIsSerialization;
+				bool targetIsSerializationValue = relInstance.TargetIsSerialization;
 				string targetIsSerializationString = SerializationUtilities.GetString<bool>(serializationContext, targetIsSerializationValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -1129,9 +1129,9 @@ namespace ZenbeVel.ClassDesigner
 			}
 			else
 			{
-				DomainClassXmlSerializer thisSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
-				Debug.Assert(thisSerializer != null, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
-				string partialId = thisSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
+				DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
+				Debug.Assert(sourceSerializer != null, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
+				string partialId = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
 				// If the source qualifier is empty, the key becomes "/x".
 				key = new MonikerKey(String.Format(CultureInfo.CurrentCulture, "{0}/{1}", partialId, monikerString), ManyToManyRelation.DomainClassId, domainClassId, store);
 			}

@@ -197,8 +197,8 @@ namespace ZenbeVel.ClassDesigner
 			ModelElement element,
 			XmlReader reader)
 		{
-			ManyToOneRelation targetElement = element as ManyToOneRelation;
-			Debug.Assert(targetElement != null, "Expecting an instance of ManyToOneRelation");
+			ManyToOneRelation relInstance = element as ManyToOneRelation;
+			Debug.Assert(relInstance != null, "Expecting an instance of ManyToOneRelation");
 
 			if (!serializationContext.Result.Failed)
 			{
@@ -212,7 +212,7 @@ namespace ZenbeVel.ClassDesigner
 					// text.
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceQuery), out QueryType sourceQuery))
 					{
-						targetElement.SourceQuery = sourceQuery;
+						relInstance.SourceQuery = sourceQuery;
 					}
 					else 
 					{
@@ -228,7 +228,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourcePropertyName), out string sourcePropertyName))
 					{
-						targetElement.SourcePropertyName = sourcePropertyName;
+						relInstance.SourcePropertyName = sourcePropertyName;
 					}
 					else 
 					{
@@ -244,7 +244,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceOrderBy), out string sourceOrderBy))
 					{
-						targetElement.SourceOrderBy = sourceOrderBy;
+						relInstance.SourceOrderBy = sourceOrderBy;
 					}
 					else 
 					{
@@ -260,7 +260,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceContained), out bool sourceContained))
 					{
-						targetElement.SourceContained = sourceContained;
+						relInstance.SourceContained = sourceContained;
 					}
 					else 
 					{
@@ -276,7 +276,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceLazyLoad), out bool sourceLazyLoad))
 					{
-						targetElement.SourceLazyLoad = sourceLazyLoad;
+						relInstance.SourceLazyLoad = sourceLazyLoad;
 					}
 					else 
 					{
@@ -292,7 +292,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetQuery), out QueryType targetQuery))
 					{
-						targetElement.TargetQuery = targetQuery;
+						relInstance.TargetQuery = targetQuery;
 					}
 					else 
 					{
@@ -308,7 +308,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetLazyLoad), out bool targetLazyLoad))
 					{
-						targetElement.TargetLazyLoad = targetLazyLoad;
+						relInstance.TargetLazyLoad = targetLazyLoad;
 					}
 					else 
 					{
@@ -324,7 +324,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceIsSerialization), out bool sourceIsSerialization))
 					{
-						targetElement.SourceIsSerialization = sourceIsSerialization;
+						relInstance.SourceIsSerialization = sourceIsSerialization;
 					}
 					else 
 					{
@@ -340,7 +340,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetMappingName), out string targetMappingName))
 					{
-						targetElement.TargetMappingName = targetMappingName;
+						relInstance.TargetMappingName = targetMappingName;
 					}
 					else 
 					{
@@ -356,7 +356,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetPropertyName), out string targetPropertyName))
 					{
-						targetElement.TargetPropertyName = targetPropertyName;
+						relInstance.TargetPropertyName = targetPropertyName;
 					}
 					else 
 					{
@@ -372,7 +372,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceRelationKey), out string sourceRelationKey))
 					{
-						targetElement.SourceRelationKey = sourceRelationKey;
+						relInstance.SourceRelationKey = sourceRelationKey;
 					}
 					else 
 					{
@@ -388,7 +388,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceCustomWhere), out string sourceCustomWhere))
 					{
-						targetElement.SourceCustomWhere = sourceCustomWhere;
+						relInstance.SourceCustomWhere = sourceCustomWhere;
 					}
 					else 
 					{
@@ -404,7 +404,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceCustomRelationType), out string sourceCustomRelationType))
 					{
-						targetElement.SourceCustomRelationType = sourceCustomRelationType;
+						relInstance.SourceCustomRelationType = sourceCustomRelationType;
 					}
 					else 
 					{
@@ -420,7 +420,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceWhere), out string sourceWhere))
 					{
-						targetElement.SourceWhere = sourceWhere;
+						relInstance.SourceWhere = sourceWhere;
 					}
 					else 
 					{
@@ -436,7 +436,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceCustomOrderBy), out string sourceCustomOrderBy))
 					{
-						targetElement.SourceCustomOrderBy = sourceCustomOrderBy;
+						relInstance.SourceCustomOrderBy = sourceCustomOrderBy;
 					}
 					else 
 					{
@@ -452,7 +452,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlSourceCustomProperty), out string sourceCustomProperty))
 					{
-						targetElement.SourceCustomProperty = sourceCustomProperty;
+						relInstance.SourceCustomProperty = sourceCustomProperty;
 					}
 					else 
 					{
@@ -468,7 +468,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetFriendKey), out string targetFriendKey))
 					{
-						targetElement.TargetFriendKey = targetFriendKey;
+						relInstance.TargetFriendKey = targetFriendKey;
 					}
 					else 
 					{
@@ -484,7 +484,7 @@ namespace ZenbeVel.ClassDesigner
 				{
 					if (SerializationUtilities.TryGetValue(SerializationUtilities.UnescapeXmlString(xmlTargetUseNullable), out bool targetUseNullable))
 					{
-						targetElement.TargetUseNullable = targetUseNullable;
+						relInstance.TargetUseNullable = targetUseNullable;
 					}
 					else 
 					{
@@ -900,12 +900,12 @@ namespace ZenbeVel.ClassDesigner
 			ModelElement element,
 			XmlWriter writer)
 		{
-			ManyToOneRelation targetElement = element as ManyToOneRelation;
-			Debug.Assert(targetElement != null, "Expecting an instance of ManyToOneRelation");
+			ManyToOneRelation relInstance = element as ManyToOneRelation;
+			Debug.Assert(relInstance != null, "Expecting an instance of ManyToOneRelation");
 
 			if (!serializationContext.Result.Failed)
 			{
-				QueryType sourceQueryValue = targetElement.SourceQuery;
+				QueryType sourceQueryValue = relInstance.SourceQuery;
 				string sourceQueryString = SerializationUtilities.GetString(serializationContext, sourceQueryValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -924,7 +924,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourcePropertyNameValue = targetElement.SourcePropertyName;
+				string sourcePropertyNameValue = relInstance.SourcePropertyName;
 				if (!serializationContext.Result.Failed)
 				{
 					// String properties are written only when non-empty. On reading, a missing
@@ -935,7 +935,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceOrderByValue = targetElement.SourceOrderBy;
+				string sourceOrderByValue = relInstance.SourceOrderBy;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceOrderByValue)) writer.WriteAttributeString("sourceOrderBy", sourceOrderByValue);
@@ -944,7 +944,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				bool sourceContainedValue = targetElement.SourceContained;
+				bool sourceContainedValue = relInstance.SourceContained;
 				string sourceContainedString = SerializationUtilities.GetString(serializationContext, sourceContainedValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -957,7 +957,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				bool sourceLazyLoadValue = targetElement.SourceLazyLoad;
+				bool sourceLazyLoadValue = relInstance.SourceLazyLoad;
 				string sourceLazyLoadString = SerializationUtilities.GetString(serializationContext, sourceLazyLoadValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -970,7 +970,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				QueryType targetQueryValue = targetElement.TargetQuery;
+				QueryType targetQueryValue = relInstance.TargetQuery;
 				string targetQueryString = SerializationUtilities.GetString(serializationContext, targetQueryValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -983,7 +983,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				bool targetLazyLoadValue = targetElement.TargetLazyLoad;
+				bool targetLazyLoadValue = relInstance.TargetLazyLoad;
 				string targetLazyLoadString = SerializationUtilities.GetString(serializationContext, targetLazyLoadValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -996,7 +996,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				bool sourceIsSerializationValue = targetElement.SourceIsSerialization;
+				bool sourceIsSerializationValue = relInstance.SourceIsSerialization;
 				string sourceIsSerializationString = SerializationUtilities.GetString(serializationContext, sourceIsSerializationValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -1009,7 +1009,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string targetMappingNameValue = targetElement.TargetMappingName;
+				string targetMappingNameValue = relInstance.TargetMappingName;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(targetMappingNameValue)) writer.WriteAttributeString("targetMappingName", targetMappingNameValue);
@@ -1018,7 +1018,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string targetPropertyNameValue = targetElement.TargetPropertyName;
+				string targetPropertyNameValue = relInstance.TargetPropertyName;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(targetPropertyNameValue)) writer.WriteAttributeString("targetPropertyName", targetPropertyNameValue);
@@ -1027,7 +1027,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceRelationKeyValue = targetElement.SourceRelationKey;
+				string sourceRelationKeyValue = relInstance.SourceRelationKey;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceRelationKeyValue)) writer.WriteAttributeString("sourceRelationKey", sourceRelationKeyValue);
@@ -1036,7 +1036,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomWhereValue = targetElement.SourceCustomWhere;
+				string sourceCustomWhereValue = relInstance.SourceCustomWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceCustomWhereValue)) writer.WriteAttributeString("sourceCustomWhere", sourceCustomWhereValue);
@@ -1045,7 +1045,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomRelationTypeValue = targetElement.SourceCustomRelationType;
+				string sourceCustomRelationTypeValue = relInstance.SourceCustomRelationType;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceCustomRelationTypeValue)) writer.WriteAttributeString("sourceCustomRelationType", sourceCustomRelationTypeValue);
@@ -1054,7 +1054,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceWhereValue = targetElement.SourceWhere;
+				string sourceWhereValue = relInstance.SourceWhere;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceWhereValue)) writer.WriteAttributeString("sourceWhere", sourceWhereValue);
@@ -1063,7 +1063,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomOrderByValue = targetElement.SourceCustomOrderBy;
+				string sourceCustomOrderByValue = relInstance.SourceCustomOrderBy;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceCustomOrderByValue)) writer.WriteAttributeString("sourceCustomOrderBy", sourceCustomOrderByValue);
@@ -1072,7 +1072,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string sourceCustomPropertyValue = targetElement.SourceCustomProperty;
+				string sourceCustomPropertyValue = relInstance.SourceCustomProperty;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(sourceCustomPropertyValue)) writer.WriteAttributeString("sourceCustomProperty", sourceCustomPropertyValue);
@@ -1081,7 +1081,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				string targetFriendKeyValue = targetElement.TargetFriendKey;
+				string targetFriendKeyValue = relInstance.TargetFriendKey;
 				if (!serializationContext.Result.Failed)
 				{
 					if (!string.IsNullOrEmpty(targetFriendKeyValue)) writer.WriteAttributeString("targetFriendKey", targetFriendKeyValue);
@@ -1090,7 +1090,7 @@ namespace ZenbeVel.ClassDesigner
 
 			if (!serializationContext.Result.Failed)
 			{
-				bool targetUseNullableValue = targetElement.TargetUseNullable;
+				bool targetUseNullableValue = relInstance.TargetUseNullable;
 				string targetUseNullableString = SerializationUtilities.GetString(serializationContext, targetUseNullableValue);
 				if (!serializationContext.Result.Failed)
 				{
@@ -1130,12 +1130,12 @@ namespace ZenbeVel.ClassDesigner
 			if (directory == null) throw new ArgumentNullException("directory");
 			Debug.Assert(element != null);
 			if (element == null) throw new ArgumentNullException("element");
-			ManyToOneRelation targetElement = element as ManyToOneRelation;
-			Debug.Assert(targetElement != null, "Expecting an instance of ManyToOneRelation!");
+			ManyToOneRelation relInstance = element as ManyToOneRelation;
+			Debug.Assert(relInstance != null, "Expecting an instance of ManyToOneRelation!");
 			// The "D" format (32 hex digits with hyphens, no braces) is the same form that
 			// CreateMonikerInstance normalises to, so ids that are written and ids that are read
 			// match as strings.
-			return targetElement.Id.ToString("D", CultureInfo.CurrentCulture);
+			return relInstance.Id.ToString("D", CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>

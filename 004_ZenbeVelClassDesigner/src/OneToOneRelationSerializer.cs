@@ -895,13 +895,13 @@ namespace ZenbeVel.ClassDesigner
 			// The moniker text is the qualified name of this relationship, which is its Id in "D"
 			// form. An empty value would make the reference unreadable, which the assert guards
 			// against in debug builds.
-			string monikerQualifier = CalculateQualifiedName(serializationContext.Directory, element);
-			Debug.Assert(!string.IsNullOrEmpty(monikerQualifier));
+			string qualifiedName = CalculateQualifiedName(serializationContext.Directory, element);
+			Debug.Assert(!string.IsNullOrEmpty(qualifiedName));
 			
 			// Writes a self-contained moniker element. This is the form CreateMonikerInstance
 			// reads back through the Id attribute.
 			writer.WriteStartElement(MonikerTagName);
-			writer.WriteAttributeString(MonikerAttributeName, monikerQualifier);
+			writer.WriteAttributeString(MonikerAttributeName, qualifiedName);
 			writer.WriteEndElement();
 		}
 		
@@ -1332,24 +1332,24 @@ namespace ZenbeVel.ClassDesigner
 			DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(targetElement.GetDomainClass().Id);
 			Debug.Assert(null != serializer, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!");
 			string monikerString = serializer.CalculateQualifiedName(serializationContext.Directory, targetElement);
-			string oldQualifier = serializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
+			string targetQualifier = serializer.GetMonikerQualifier(serializationContext.Directory, targetElement);
 			// Shortening is only attempted when the target has a qualifier. An empty qualifier
 			// means the full name is already the shortest form.
-			if (!string.IsNullOrEmpty(oldQualifier))
+			if (!string.IsNullOrEmpty(targetQualifier))
 			{
 				// derive qualifier from the source and target
 				DomainClassXmlSerializer sourceSerializer = serializationContext.Directory.GetSerializer(sourceElement.GetDomainClass().Id);
 				Debug.Assert(null != sourceSerializer, "Cannot find serializer for " + sourceElement.GetDomainClass().Name + "!");
-				string newQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
+				string sourceQualifier = sourceSerializer.GetMonikerQualifier(serializationContext.Directory, sourceElement);
 				// Names are only shortened within the same scope, so that MonikerizeReference can
 				// add the same qualifier back on read.
-				if (string.Compare(oldQualifier, newQualifier, StringComparison.CurrentCulture) == 0)
+				if (string.Compare(targetQualifier, sourceQualifier, StringComparison.CurrentCulture) == 0)
 				{
 					// if they have the same qualifier, try use just the partial name
-					Debug.Assert(monikerString.StartsWith(oldQualifier + "/", StringComparison.CurrentCulture));
+					Debug.Assert(monikerString.StartsWith(targetQualifier + "/", StringComparison.CurrentCulture));
 					// This drops the qualifier and the slash: with a qualifier of "Root",
 					// "Root/Order" becomes "Order".
-					string partialName = monikerString.Substring(oldQualifier.Length + 1);
+					string partialName = monikerString.Substring(targetQualifier.Length + 1);
 					// The short form is only kept if it does not itself look fully qualified.
 					// Otherwise MonikerizeReference would use it unprefixed and resolve it in the
 					// wrong scope.

@@ -141,9 +141,9 @@ namespace ZenbeVel.ClassDesigner
 			ModelElement modelElement = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && (reader.NodeType == XmlNodeType.Element))
 			{
-				string qualifiedElementName = reader.LocalName;
+				string localName = reader.LocalName;
 				
-				if (string.Compare(qualifiedElementName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
+				if (string.Compare(localName, this.XmlTagName, StringComparison.CurrentCulture) == 0)
 				{
 					modelElement = this.CreateInstance(serializationContext, reader, partition);
 				}
@@ -154,7 +154,7 @@ namespace ZenbeVel.ClassDesigner
 					
 					Debug.Assert(derivedClasses != null);
 					DomainClassInfo derivedClass = null;
-					if (derivedClasses.TryGetValue(qualifiedElementName, out derivedClass))
+					if (derivedClasses.TryGetValue(localName, out derivedClass))
 					{
 						if (derivedClass != null)
 						{
@@ -204,11 +204,11 @@ namespace ZenbeVel.ClassDesigner
 						DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 						if (serializer != null)
 						{
-							string qualifiedName = serializer.XmlTagName;
-							if (!string.IsNullOrEmpty(qualifiedName))
+							string xmlTagName = serializer.XmlTagName;
+							if (!string.IsNullOrEmpty(xmlTagName))
 							{
-								Debug.Assert(!derivedClasses.ContainsKey(qualifiedName));
-								derivedClasses.Add(qualifiedName, derivedClass);
+								Debug.Assert(!derivedClasses.ContainsKey(xmlTagName));
+								derivedClasses.Add(xmlTagName, derivedClass);
 							}
 						}
 					}
@@ -249,9 +249,9 @@ namespace ZenbeVel.ClassDesigner
 			Moniker moniker = null;
 			if (!serializationContext.Result.Failed && !reader.EOF && (reader.NodeType == XmlNodeType.Element))
 			{
-				string qualifiedElementName = reader.LocalName;
+				string localName = reader.LocalName;
 				
-				if (string.Compare(qualifiedElementName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
+				if (string.Compare(localName, this.MonikerTagName, StringComparison.CurrentCulture) == 0)
 				{
 					moniker = this.CreateMonikerInstance(serializationContext, reader, sourceRolePlayer, relDomainClassId, partition);
 				}
@@ -262,7 +262,7 @@ namespace ZenbeVel.ClassDesigner
 					
 					Debug.Assert(derivedClassMonikers != null);
 					DomainClassInfo derivedClass = null;
-					if (derivedClassMonikers.TryGetValue(qualifiedElementName, out derivedClass))
+					if (derivedClassMonikers.TryGetValue(localName, out derivedClass))
 					{
 						if (derivedClass != null)
 						{
@@ -308,11 +308,11 @@ namespace ZenbeVel.ClassDesigner
 					DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(derivedClass.Id);
 					if (serializer != null)
 					{
-						string qualifiedName = serializer.MonikerTagName;
-						if (!string.IsNullOrEmpty(qualifiedName))
+						string monikerTagName = serializer.MonikerTagName;
+						if (!string.IsNullOrEmpty(monikerTagName))
 						{
-							Debug.Assert(!derivedClassMonikers.ContainsKey(qualifiedName));
-							derivedClassMonikers.Add(qualifiedName, derivedClass);
+							Debug.Assert(!derivedClassMonikers.ContainsKey(monikerTagName));
+							derivedClassMonikers.Add(monikerTagName, derivedClass);
 						}
 					}
 				}

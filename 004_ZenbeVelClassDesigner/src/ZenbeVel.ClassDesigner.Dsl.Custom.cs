@@ -172,11 +172,11 @@ namespace ZenbeVel.ClassDesigner
             // XmlTagName exactly.
             derivedClasses = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
-            DomainClassInfo modelRootClass = domainDataDirectory.GetDomainClass(ModelElementWithAccess.DomainClassId);
+            DomainClassInfo baseClassInfo = domainDataDirectory.GetDomainClass(ModelElementWithAccess.DomainClassId);
 
-            Debug.Assert(modelRootClass != null, "Cannot find DomainClassInfo for ModelRoot!");
+            Debug.Assert(baseClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
 
-            ReadOnlyCollection<DomainClassInfo> allDerivedClasses = modelRootClass.AllDescendants;
+            ReadOnlyCollection<DomainClassInfo> allDerivedClasses = baseClassInfo.AllDescendants;
 
             if (allDerivedClasses != null)
             {
@@ -266,11 +266,11 @@ namespace ZenbeVel.ClassDesigner
         {
             // This runs on the derived serializer chosen in TryCreateMonikerInstance, so
             // MonikerAttributeName is that class's attribute and not the empty name above.
-            string quantifiedMoniker = SerializationUtilities.UnescapeXmlString(reader.GetAttribute(MonikerAttributeName));
+            string qualifiedMoniker = SerializationUtilities.UnescapeXmlString(reader.GetAttribute(MonikerAttributeName));
             
             // Without the moniker attribute the reference cannot be resolved, so a message is
             // logged and no moniker is created.
-            if (quantifiedMoniker == null)
+            if (qualifiedMoniker == null)
             {
                 ZenbeVelClassDesignerSerializationBehaviorSerializationMessages.MissingMoniker(serializationContext, reader, MonikerAttributeName);
                 return null;
@@ -283,7 +283,7 @@ namespace ZenbeVel.ClassDesigner
 
                 // The reference is resolved relative to sourceRolePlayer and expected to be a
                 // ModelElementWithAccess or a descendant.
-                Moniker moniker = monikerRelationshipSerializer.MonikerizeReference(serializationContext, sourceRolePlayer, ModelElementWithAccess.DomainClassId, quantifiedMoniker, partition.Store);
+                Moniker moniker = monikerRelationshipSerializer.MonikerizeReference(serializationContext, sourceRolePlayer, ModelElementWithAccess.DomainClassId, qualifiedMoniker, partition.Store);
 
                 // The file location, line and column are kept on the moniker so that a reference
                 // that later fails to resolve can be reported at its place in the file. Line and
@@ -308,11 +308,11 @@ namespace ZenbeVel.ClassDesigner
 
             derivedClassMonikers = new Dictionary<string, DomainClassInfo>(StringComparer.CurrentCulture);
 
-            DomainClassInfo modelRootClass = domainDataDirectory.GetDomainClass(ModelElementWithAccess.DomainClassId);
+            DomainClassInfo baseClassInfo = domainDataDirectory.GetDomainClass(ModelElementWithAccess.DomainClassId);
 
-            Debug.Assert(modelRootClass != null, "Cannot find DomainClassInfo for ModelRoot!");
+            Debug.Assert(baseClassInfo != null, "Cannot find DomainClassInfo for ModelRoot!");
 
-            ReadOnlyCollection<DomainClassInfo> allDerivedClasses = modelRootClass.AllDescendants;
+            ReadOnlyCollection<DomainClassInfo> allDerivedClasses = baseClassInfo.AllDescendants;
 
             if (allDerivedClasses != null)
             {
