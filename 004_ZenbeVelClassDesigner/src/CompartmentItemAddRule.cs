@@ -81,7 +81,7 @@ namespace ZenbeVel.ClassDesigner
 					CompartmentShape compartmentShape = pel as CompartmentShape;
 					// Matches the given shape type or any subclass; other compartment shapes of
 					// the element are left alone.
-					if (compartmentShape != null && shapeType.IsAssignableFrom(((object)compartmentShape).GetType()))
+					if (compartmentShape != null && shapeType.IsAssignableFrom(compartmentShape.GetType()))
 					{
 						if(repaintOnly)
 						{

@@ -68,9 +68,7 @@ namespace ZenbeVel.ClassDesigner
 		public static Model GetParentForModelInterface(ModelInterface root)
 		{
 			// An interface that belongs to no Model gets no shape.
-			Model domainModel = root.Model;
-            if (domainModel == null) return null;
-			return domainModel;
+			return root.Model;
 		}
 
         private static ModelElement GetParentForRelationship(ElementLink elementLink)

@@ -72,7 +72,7 @@ namespace ZenbeVel.ClassDesigner
 		/// <param name="source">First end of the link.</param>
 		/// <param name="target">Second end of the link.</param>
 		public ManyToManyRelation(ModelInterface source, ModelInterface target)
-            : base((source as ModelElement == null ? null : source.Partition), new RoleAssignment[]{new RoleAssignment(SourceDomainRoleId, source), new RoleAssignment(TargetDomainRoleId, target)}, null)
+            : base((source == null ? null : source.Partition), new RoleAssignment[]{new RoleAssignment(SourceDomainRoleId, source), new RoleAssignment(TargetDomainRoleId, target)}, null)
 		{ }
 
 		#endregion // Constructor, domain class Id

@@ -135,12 +135,12 @@ namespace ZenbeVel.ClassDesigner
 			// The target is always resolved through the ModelInterface serializer, which also
 			// handles monikers of ModelInterface descendants.
 			DomainClassXmlSerializer targetDomainClsSerializer = serializationContext.Directory.GetSerializer(ModelInterface.DomainClassId);
-			Debug.Assert((object)targetDomainClsSerializer != null, "Cannot find serializer for ModelInterface!"); 
+			Debug.Assert(targetDomainClsSerializer != null, "Cannot find serializer for ModelInterface!"); 
 			while (!serializationContext.Result.Failed && !reader.EOF && reader.NodeType == XmlNodeType.Element)
 			{
 				// The source role player is passed so qualified monikers can be resolved relative
 				// to it.
-				targetMoniker = targetDomainClsSerializer.TryCreateMonikerInstance(serializationContext, reader, (ModelElement)((ManyToManyRelation)element).Source, ManyToManyRelation.DomainClassId, element.Partition);
+				targetMoniker = targetDomainClsSerializer.TryCreateMonikerInstance(serializationContext, reader, ((ManyToManyRelation)element).Source, ManyToManyRelation.DomainClassId, element.Partition);
 				if (targetMoniker != null)
 				{
 					// Only the moniker is stored here. The real target element is bound later,
@@ -862,7 +862,7 @@ namespace ZenbeVel.ClassDesigner
 			Debug.Assert(targetSerializer != null, "Cannot find serializer for " + targetElement.GetDomainClass().Name + "!"); 
 			// The target moniker is written before any other child, because ReadTargetRolePlayer
 			// expects it to be the first child.
-			targetSerializer.WriteMoniker(serializationContext, targetElement, writer, (ModelElement)relInstance.Source, this);
+			targetSerializer.WriteMoniker(serializationContext, targetElement, writer, relInstance.Source, this);
 			if (!serializationContext.Result.Failed)
 			{
 				this.WriteElements(serializationContext, element, writer); 

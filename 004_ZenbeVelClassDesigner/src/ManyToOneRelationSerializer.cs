@@ -876,7 +876,7 @@ namespace ZenbeVel.ClassDesigner
 			// ReadTargetRolePlayer looks up through the ModelInterface serializer.
 			DomainClassXmlSerializer serializer = serializationContext.Directory.GetSerializer(roleModelElement.GetDomainClass().Id);
 			Debug.Assert(serializer != null, "Cannot find serializer for " + roleModelElement.GetDomainClass().Name + "!");
-			serializer.WriteMoniker(serializationContext, roleModelElement, writer, (ModelElement)modelElement.Source, this);
+			serializer.WriteMoniker(serializationContext, roleModelElement, writer, modelElement.Source, this);
 
 
 			// Once a failure is recorded, the child elements are skipped. WriteEndElement still

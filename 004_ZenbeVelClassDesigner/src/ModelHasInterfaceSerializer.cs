@@ -557,8 +557,8 @@ namespace ZenbeVel.ClassDesigner
             {
                 // The serializer is chosen by the owner's actual domain class, so a derived model
                 // class supplies its own naming.
-                Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = directory.GetSerializer(((Microsoft.VisualStudio.Modeling.DomainObjectInfo)owner.GetDomainClass()).Id);
-                System.Diagnostics.Debug.Assert(serializer != null, "Cannot find serializer for " + ((Microsoft.VisualStudio.Modeling.DomainObjectInfo)owner.GetDomainClass()).Name + "!");
+                Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = directory.GetSerializer(owner.GetDomainClass().Id);
+                System.Diagnostics.Debug.Assert(serializer != null, "Cannot find serializer for " + owner.GetDomainClass().Name + "!");
 
                 return serializer.CalculateQualifiedName(directory, owner);
             }
@@ -590,8 +590,8 @@ namespace ZenbeVel.ClassDesigner
             Microsoft.VisualStudio.Modeling.ModelElement owner = cLink.Model;
             if (owner != null)
             {
-                Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = directory.GetSerializer(((Microsoft.VisualStudio.Modeling.DomainObjectInfo)owner.GetDomainClass()).Id);
-                System.Diagnostics.Debug.Assert(serializer != null, "Cannot find serializer for " + ((Microsoft.VisualStudio.Modeling.DomainObjectInfo)owner.GetDomainClass()).Name + "!");
+                Microsoft.VisualStudio.Modeling.DomainClassXmlSerializer serializer = directory.GetSerializer(owner.GetDomainClass().Id);
+                System.Diagnostics.Debug.Assert(serializer != null, "Cannot find serializer for " + owner.GetDomainClass().Name + "!");
 
                 return serializer.GetMonikerQualifier(directory, owner);
             }

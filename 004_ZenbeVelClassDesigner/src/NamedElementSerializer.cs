@@ -382,7 +382,7 @@ namespace ZenbeVel.ClassDesigner
 			{
 				// write property 'Name'
 				string Name;
-				Name = (string)instanceOfReferencedElement.Name;
+				Name = instanceOfReferencedElement.Name;
 				if (!serializationContext.Result.Failed)
 				{
 					// Name is always written, even when it is null or empty, because it forms the
@@ -395,7 +395,7 @@ namespace ZenbeVel.ClassDesigner
 			{
 				// write property 'Comment'
 				string Comment;
-				Comment = (string)instanceOfReferencedElement.Comment;
+				Comment = instanceOfReferencedElement.Comment;
 				if (!serializationContext.Result.Failed)
 				{
 					// An empty or null comment is never written, so it reads back as the unchanged

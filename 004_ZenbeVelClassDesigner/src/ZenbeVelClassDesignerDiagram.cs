@@ -31,7 +31,7 @@ namespace ZenbeVel.ClassDesigner
 		/// <summary>
 		/// ZenbeVelClassDesignerDiagram domain class Id.
 		/// </summary>
-		public static readonly System.Guid DomainClassId = new System.Guid(0xd2f37f6cU, (ushort)0x6b2a, (ushort)0x4f7f, 0x85, 0x95, 0xd2, 0x21, 0xec, 0x5c, 0x25, 0xee);
+		public static readonly System.Guid DomainClassId = new System.Guid(0xd2f37f6c, 0x6b2a, 0x4f7f, 0x85, 0x95, 0xd2, 0x21, 0xec, 0x5c, 0x25, 0xee);
 
 		/// <summary>
 		/// ZenbeVel ORM Class Designer diagram constructor.
@@ -341,20 +341,17 @@ namespace ZenbeVel.ClassDesigner
 
 			if (element is OneToOneRelation)
 			{
-				OneToOneConnector connector = new OneToOneConnector(this.Partition);
-				return connector;
+				return new OneToOneConnector(this.Partition);
 			}
 
 			if (element is ManyToOneRelation)
 			{
-				ManyToOneConnector connector = new ManyToOneConnector(this.Partition);
-				return connector;
+				return new ManyToOneConnector(this.Partition);
 			}
 
 			if (element is ManyToManyRelation)
 			{
-				ManyToManyConnector connector = new ManyToManyConnector(this.Partition);
-				return connector;
+				return new ManyToManyConnector(this.Partition);
 			}
 
 			return base.CreateChildShape(element);
