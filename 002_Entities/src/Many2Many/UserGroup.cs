@@ -23,12 +23,12 @@ namespace Many2Many
 		public static bool operator==(UserGroup left,  UserGroup right)
 		{
 			// Casting to object keeps the null checks from calling this operator again.
-			return (object)left == null ? (object)right == null : left.Equals((object)right);
+			return (object)left == null ? (object)right == null : left.Equals(right);
 		}
 		
 		public static bool operator !=(UserGroup left,  UserGroup right)
 		{
-			return 	(object)left == null ? 	(object)right != null : 	!left.Equals((object)right);
+			return 	(object)left == null ? 	(object)right != null : 	!left.Equals(right);
 		}
 
 		#endregion
@@ -72,7 +72,7 @@ namespace Many2Many
 		public override ZenbeVel.Common.EntityConfiguration GetEntityConfiguration()
 		{
 			// The configuration is looked up once and then shared by all instances.
-			if((object)_UserGroupEntityConfiguration == null)
+			if(_UserGroupEntityConfiguration == null)
 			{
 				_UserGroupEntityConfiguration = ZenbeVel.Common.MetaDataManager.GetEntityConfiguration("Many2Many.UserGroup");
 			}

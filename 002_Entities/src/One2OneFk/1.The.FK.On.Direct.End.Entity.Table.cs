@@ -32,7 +32,7 @@ namespace One2OneFk
 		{
 			if ((object)left == null)
 				return ((object)right == null);
-			else return left.Equals((object)right);
+			else return left.Equals(right);
 		}
 
 		public static bool operator != (UserProfile left, UserProfile right)

@@ -25,7 +25,7 @@ namespace One2OneFk
 			// itself. Two nulls are equal.
 			if ((object)left == null)
 				return ((object)right == null);
-			else return left.Equals((object)right);
+			else return left.Equals(right);
 		}
 
 		public static bool operator != (User left, User right)

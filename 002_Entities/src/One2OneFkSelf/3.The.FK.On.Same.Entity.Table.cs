@@ -32,7 +32,7 @@ namespace One2OneFkSelf
 		{
 			if ((object)left == null)
 				return ((object)right == null);
-			else return left.Equals((object)right);
+			else return left.Equals(right);
 		}
 
 		public static bool operator != (Student left, Student right)
