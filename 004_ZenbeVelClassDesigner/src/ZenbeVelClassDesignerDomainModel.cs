@@ -236,7 +236,7 @@ namespace ZenbeVel.ClassDesigner
 		/// <summary>
 		/// Creates an element of specified type.
 		/// </summary>
-		/// <remarks>This method is not API. It is called by other OSL infrastructure code automatically when domain model assemblies are loaded. Do not call it explicitly from user code.</remarks>
+		/// <remarks>This method is not API. It is called by other DSL infrastructure code automatically when domain model assemblies are loaded. Do not call it explicitly from user code.</remarks>
 		/// <param name="partition">Partition where to create the element.</param>
 		/// <param name="elementType">Element type to create.</param>
 		/// <param name="propertyAssignments">New element property assignments. This argument can be <see langword="null"/>.</param>
@@ -318,7 +318,7 @@ namespace ZenbeVel.ClassDesigner
 		/// <summary>
 		/// Creates an element link of specified type.
 		/// </summary>
-		/// <remarks>This method is not API. It is called by other OSL infrastructure code automatically when domain model assemblies are loaded. Do not call it explicitly from user code.</remarks>
+		/// <remarks>This method is not API. It is called by other DSL infrastructure code automatically when domain model assemblies are loaded. Do not call it explicitly from user code.</remarks>
 		/// <param name="partition">Partition where to create the element link.</param>
 		/// <param name="elementLinkType">Element link type to create.</param>
 		/// <param name="roleAssignments">New element link role assignments.</param>
