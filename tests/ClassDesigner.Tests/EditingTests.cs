@@ -218,16 +218,16 @@ namespace ClassDesigner.Tests
 		public void PropertyDroppedOnAnInterfaceJoinsItAndOtherElementsDoNot()
 		{
 			ModelInterface order = AddInterface("Order");
-			ElementGroupPrototype property;
+			ElementGroupPrototype propertyPrototype;
 			using (Transaction t = store.TransactionManager.BeginTransaction("Prototype"))
 			{
 				ElementGroup group = new ElementGroup(store.DefaultPartition);
 				group.AddGraph(new ModelProperty(store) { Name = "Total" }, true);
-				property = group.CreatePrototype();
+				propertyPrototype = group.CreatePrototype();
 				t.Rollback();
 			}
 
-			Assert.True(Edit(() => order.MergeElementGroupPrototype(property)));
+			Assert.True(Edit(() => order.MergeElementGroupPrototype(propertyPrototype)));
 			ModelProperty total = order.Properties.Single();
 			Assert.Equal("Total", total.Name);
 			Assert.Equal(new[] { "Total" }, PropertiesCompartment(order));
