@@ -25,7 +25,7 @@ CREATE TABLE [one2many_fk_Team] (
 CREATE TABLE [one2many_fk_User] (
     [ID] INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] nvarchar(127),
-    [TeamID] int NOT NULL
+    [TeamID] int
 );
 
 CREATE TABLE [one2many_fk_self_Group] (

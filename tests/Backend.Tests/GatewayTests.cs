@@ -55,6 +55,11 @@ namespace Backend.Tests
                 db.Execute("INSERT INTO [one2many_fk_User] ([Name], [TeamID]) VALUES ('b', @p0), ('c', @p0), ('a', @p0), ('d', 99)", team);
                 One2Many.Team found = db.Gateway.Find<One2Many.Team>((int)team);
                 Assert.Equal(new[] { "c", "b", "a" }, found.Users.Select(u => u.Name));
+                // A user may leave its team: the setter clears TeamID and the row is saved without one.
+                One2Many.User user = found.Users[0];
+                user.Team = null;
+                db.Gateway.Save(user);
+                Assert.Null(db.Gateway.Find<One2Many.User>(user.ID).Team);
             }
         }
 
